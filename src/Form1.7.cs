@@ -15,7 +15,7 @@ namespace 网关
         /// Fmmu, Sm, RxPdo, TxPdo, Mailbox, Dc, Eeprom. Keep that order when adding elements,
         /// because readers of this format may depend on it.
         /// </summary>
-        public void GenerateEtherCATXml2(string 路径, string 文件名)
+        public void GenerateEtherCATXml_PN(string 路径, string 文件名)
         {
             // Resets the data-type tables before the Get_ calls below fill them again. Without
             // this, a second generation in the same session could carry over entries from the

@@ -18,6 +18,24 @@ namespace 网关
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            优化界面刷新速度();
+            标签切换颜色_Init();
+            EtherCAT网关_COM口命令表_Init();
+            EtherCAT网关_COM口参数表_Init();
+            设备列表_Init();
+            基本配置_设备列表_Init();
+            IP地址_参数列表_Init();
+            基本配置_带宽表_Init();
+            基本配置_过滤表_Init();
+            列表界面初始化();
+            添加_EtherCAT网关_COM口命令表_右键功能初始化();
+            ShowAdapterInfo();
+            分配EC_DataTypes_Obiect_名称();
+        }
+
         public void 添加_EtherCAT网关_COM口命令表_右键功能初始化()
         {
             这个列表的右键菜单添加一个右键菜单列表();
