@@ -30,7 +30,9 @@ namespace 网关
             IP地址_参数列表_Init();
             基本配置_带宽表_Init();
             基本配置_过滤表_Init();
-            列表界面初始化();
+            // Mono's grids make their first cell current when the form is shown, so the current
+            // cells are placed once the form loads.
+            Load += (sender, e) => 列表界面初始化();
             添加_EtherCAT网关_COM口命令表_右键功能初始化();
             ShowAdapterInfo();
             分配EC_DataTypes_Obiect_名称();
