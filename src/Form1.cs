@@ -174,6 +174,7 @@ namespace 网关
             catch
             {
                 textBox_信息提示3.Text = "未选中行，复制失败";
+                return;
             }
 
             textBox_信息提示3.Text = "复制";
