@@ -111,6 +111,7 @@ namespace 网关
             this.Button_导出CSV.AutoSize = true;
             this.Button_导出CSV.Name = "Button_导出CSV";
             this.Button_导出CSV.Text = "导出CSV";
+            this.Button_导出CSV.Click += new System.EventHandler(this.Button_导出CSV_Click);
             this.Button_生成.AutoSize = true;
             this.Button_生成.Name = "Button_生成";
             this.Button_生成.Text = "生成";

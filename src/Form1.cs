@@ -447,6 +447,27 @@ namespace 网关
             }
         }
 
+        private void Button_导出CSV_Click(object sender, EventArgs e)
+        {
+            // Every command row but the trailing new-row line, its cells joined by commas as the
+            // copy action joins them. The file is named like the XML file.
+            string filePath = Application.StartupPath + @"\CSV文件";
+            Directory.CreateDirectory(filePath);
+            string csvFileName = "GSDML-V2.4-PRISANIA-" + g_Device_Name + "-";
+            if (!textBox_XML名称.Text.Contains(" ") && !string.IsNullOrEmpty(textBox_XML名称.Text.Trim()))
+            {
+                csvFileName = textBox_XML名称.Text;
+            }
+            string csvFilePath = filePath + "\\" + csvFileName + DateTime.Now.ToString("yyyyMMdd") + ".csv";
+            List<string> 行 = new List<string>();
+            for (int n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1; n++)
+            {
+                行.Add(string.Join(",", EtherCAT网关_COM口命令表.Rows[n].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+            }
+            File.WriteAllLines(csvFilePath, 行);
+            textBox_信息提示3.Text = "csv文件信息：" + csvFilePath;
+        }
+
         private void Button_生成_Click(object sender, EventArgs e)
         {
             // PerformClick runs the CSV export handler straight away, so the CSV is written before
