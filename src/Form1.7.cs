@@ -391,6 +391,7 @@ namespace 网关
                                 Get_EC_Objects_Obiect_x1008();
                                 Get_EC_Objects_Obiect_x1009();
                                 Get_EC_Objects_Obiect_x100A();
+                                Get_EC_Objects_Obiect_x1018();
 
                                 for (UInt16 n = 0; n < EC_Objects_Obiect_DTxxxx.Length; n++)
                                 {
