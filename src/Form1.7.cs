@@ -1199,9 +1199,9 @@ namespace 网关
                             Eeprom_注释 = ESI_Xml.CreateComment("EC站号:" + textBox_EtherCAT站号.Text + ",RTU超时:" + textBox_RTU超时时间.Text + ",输出保持:" + comboBox_输出保持.Text + ",关闭实时数据流:" + comboBox_数据流保持.Text + ",");
                             Eeprom.AppendChild(Eeprom_注释);
 
-                            // The parameter table is written in full, every row, with no trailing
-                            // row excluded.
-                            for (UInt16 n = 0; n < EtherCAT网关_COM口参数表.RowCount; n++)
+                            // The parameter table's trailing new-row line is left out, as for the
+                            // command rows below.
+                            for (UInt16 n = 0; n < EtherCAT网关_COM口参数表.RowCount - 1; n++)
                             {
                                 String 显示值 = "";
                                 for (UInt16 m = 0; m < EtherCAT网关_COM口参数表.ColumnCount; m++)
