@@ -1250,8 +1250,10 @@ namespace 网关
             // name that already ends in ".xml" gives a double extension.
             string 生成完整路径文件名 = 路径 + "\\" + 文件名 + ".xml";
             // Save replaces any existing file at this path. It throws if the folder does not exist
-            // or cannot be written.
-            ESI_Xml.Save(生成完整路径文件名);
+            // or cannot be written. The XmlWriter writes "--" inside a comment (the parameter
+            // table's "-----") as "- -", where a plain Save would throw.
+            using (XmlWriter 写入器 = XmlWriter.Create(生成完整路径文件名, new XmlWriterSettings { Indent = true }))
+                ESI_Xml.Save(写入器);
 
         }
     }
