@@ -36,10 +36,10 @@ namespace 网关
             XmlElement EtherCATInfo = ESI_Xml.CreateElement(string.Empty, "EtherCATInfo", string.Empty);
             {
                 // The xsi prefix is declared as a plain attribute because the element was created
-                // with an empty namespace. The schema location attribute on the next line depends
-                // on that prefix being declared here.
+                // with an empty namespace. The schema location attribute on the next line is put in
+                // that namespace, so it is written with that prefix.
                 EtherCATInfo.SetAttribute("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
-                EtherCATInfo.SetAttribute("xsi:noNamespaceSchemaLocation", "EtherCATInfo.xsd");
+                EtherCATInfo.SetAttribute("noNamespaceSchemaLocation", "http://www.w3.org/2001/XMLSchema-instance", "EtherCATInfo.xsd");
                 EtherCATInfo.SetAttribute("Version", "1.6");
                 ESI_Xml.AppendChild(EtherCATInfo);
 
