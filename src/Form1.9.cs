@@ -65,20 +65,17 @@ namespace 网关
         // 每条写命令 n 的 RxPdo 0x1610+n、每条读命令的 TxPdo 0x1A10+n 的映射类型，每个 PDO 条目一个 UDINT
         public void Get_EC_DataTypes_Obiect_DT1610_DT1A10()
         {
-            for (int n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != ""; n++)
-            {
-                List<string> 名称 = new List<string>(), 类型 = new List<string>();
-                string 方向 = 获取RTU命令PDO条目(n, 名称, 类型);
-                if (方向 != null)
-                {
-                    内存编号 = (方向 == "Q" ? DT1610内存起始编号 : DT1A10内存起始编号) + n;
-                    填充映射数据类型(名称.Count);
-                }
-            }
+            填充每条命令的数据类型(DT1610内存起始编号, DT1A10内存起始编号, true);
         }
 
         // 写命令 n 的输出对象 0x7020+n、读命令的输入对象 0x6020+n，子项即该命令的各 PDO 条目
         public void Get_EC_DataTypes_Obiect_DT7020_DT6020()
+        {
+            填充每条命令的数据类型(DT7020内存起始编号, DT6020内存起始编号, false);
+        }
+
+        // 对生成器 PDO 循环所到的每一命令行 n，填槽 写起始编号 + n 或 读起始编号 + n
+        void 填充每条命令的数据类型(int 写起始编号, int 读起始编号, bool 映射)
         {
             for (int n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != ""; n++)
             {
@@ -86,8 +83,11 @@ namespace 网关
                 string 方向 = 获取RTU命令PDO条目(n, 名称, 类型);
                 if (方向 != null)
                 {
-                    内存编号 = (方向 == "Q" ? DT7020内存起始编号 : DT6020内存起始编号) + n;
-                    填充EC_DataTypes_Obiect(名称, 类型, true);
+                    内存编号 = (方向 == "Q" ? 写起始编号 : 读起始编号) + n;
+                    if (映射)
+                        填充映射数据类型(名称.Count);
+                    else
+                        填充EC_DataTypes_Obiect(名称, 类型, true);
                 }
             }
         }
