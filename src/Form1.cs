@@ -30,9 +30,10 @@ namespace 网关
             IP地址_参数列表_Init();
             基本配置_带宽表_Init();
             基本配置_过滤表_Init();
-            // Mono's grids make their first cell current when the form is shown, so the current
-            // cells are placed once the form loads.
-            Load += (sender, e) => 列表界面初始化();
+            // Mono's grids make their first cell current when the form is shown, and a grid not
+            // yet laid out scrolls away from its first rows, so the current cells are placed once
+            // the form is shown.
+            Shown += (sender, e) => 列表界面初始化();
             添加_EtherCAT网关_COM口命令表_右键功能初始化();
             ShowAdapterInfo();
             分配EC_DataTypes_Obiect_名称();

@@ -97,6 +97,7 @@ namespace 网关.Tests
         {
             Assert.Equal(6, 控件<DataGridView>("EtherCAT网关_COM口参数表").CurrentCell.RowIndex);
             Assert.Equal(1, 命令表.CurrentCell.RowIndex);
+            Assert.True(命令表.Rows[0].Displayed);
             TabControl 标签 = 控件<TabControl>("标签");
             Assert.Equal(TabDrawMode.OwnerDrawFixed, 标签.DrawMode);
             MethodInfo 绘制 = typeof(TabControl).GetMethod("OnDrawItem", BindingFlags.Instance | BindingFlags.NonPublic);
