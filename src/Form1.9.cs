@@ -94,7 +94,7 @@ namespace 网关
 
         // 命令行 n 的 PDO 条目，与生成器 RxPdo/TxPdo 循环写出的条目同名同类型同数量。
         // 返回 "Q"（写命令）、"I"（读命令），其他功能码返回 null
-        public string 获取RTU命令PDO条目(int n, List<string> 名称, List<string> 类型)
+        string 获取RTU命令PDO条目(int n, List<string> 名称, List<string> 类型)
         {
             DataGridViewRow 行 = EtherCAT网关_COM口命令表.Rows[n];
             string 功能码 = 行.Cells[4].Value.ToString();
@@ -169,20 +169,18 @@ namespace 网关
             EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type_SetAttribute = new string[数量, Flay数量];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[0] = "SubIndex number";
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[0] = "USINT";
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[0] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[0]);
             Int16 位偏移 = 16;
+            for (int i = 1; i < 数量; i++)
+            {
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = 条目名称[i - 1];
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = 条目类型[i - 1];
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = GetBitSize(条目类型[i - 1]);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = 位偏移;
+                位偏移 = Convert.ToInt16(位偏移 + EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i]);
+            }
             for (int i = 0; i < 数量; i++)
             {
-                if (i > 0)
-                {
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = 条目名称[i - 1];
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = 条目类型[i - 1];
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = 位偏移;
-                }
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]);
-                if (i > 0)
-                {
-                    位偏移 = Convert.ToInt16(位偏移 + EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i]);
-                }
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags[i] = "Flags";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh[i] = Convert.ToInt16(PdoMapping && i > 0 ? 3 : 2);
                 EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name[i, 0] = "Access";
