@@ -21,11 +21,10 @@ namespace 网关
             Int16 RTU命令行数 = 0;
             // Counts commands from the top of the table and stops at the first row whose first
             // cell is empty, so rows after a gap are never counted. The last grid row is never
-            // read. Each row read here must have a non-null first cell, because ToString is called
-            // on it.
+            // read. A first cell whose Value is null counts as empty.
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == ""
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
                     || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
                     break;
                 RTU命令行数++;
@@ -102,7 +101,7 @@ namespace 网关
             Int16 RTU输入通道寄存状态字 = 0;
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == ""
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
                     || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
                     break;
                 // Only the first matching row matters, because the scan stops as soon as one of
@@ -173,7 +172,7 @@ namespace 网关
             Int16 RTU命令行数 = 0;
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == ""
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
                     || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
                     break;
                 RTU命令行数++;
@@ -234,7 +233,7 @@ namespace 网关
             Int16 RTU命令行数 = 0;
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == ""
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
                     || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
                     break;
                 RTU命令行数++;
@@ -269,7 +268,7 @@ namespace 网关
                 // padding, numbered from 0. For 10 commands, subindices 11 to 16 become Padd0 to
                 // Padd5.
                 if ((i - 1) < EtherCAT网关_COM口命令表.RowCount - 1
-                && EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value.ToString() != ""
+                && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value) != ""
                 && EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value.ToString() != null)
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "RTU-" + EtherCAT网关_COM口命令表.Rows[i - 1].Cells[7].Value.ToString() + "-status";
                 else

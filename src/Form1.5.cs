@@ -30,11 +30,10 @@ namespace 网关
             // 计算实例子实体数量
             Int16 i = 0, m, n;
             // Rows are counted only up to the first row whose column 0 is empty. RowCount - 1
-            // leaves out the grid's new-row line. A null cell Value throws before the comparison,
-            // because ToString is called first.
+            // leaves out the grid's new-row line. A null cell Value counts as empty.
             for (ushort k = 0; k < EtherCAT网关_COM口命令表.RowCount - 1; k++)
             {
-                if (EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != null)
                 {
                     i++; // 计算子项数量
                 }
@@ -83,7 +82,7 @@ namespace 网关
             for (ushort z = 1; z < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; z++)
             {
                 // 子类z Index Name属性
-                if (z <= EtherCAT网关_COM口命令表.RowCount - 1 && EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value.ToString() != null)
+                if (z <= EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value.ToString() != null)
                 {
                     // Column 7 of the command row supplies the name inside the disable bit's
                     // label.
@@ -143,7 +142,7 @@ namespace 网关
             int i = 0;
             for (ushort k = 0; k < EtherCAT网关_COM口命令表.RowCount - 1; k++)
             {
-                if (EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != null)
                 {
                     // Only function codes 15, 16, 03 and 04 add the padding byte. The first match
                     // ends the search, so i is never more than 1.
@@ -241,7 +240,7 @@ namespace 网关
             Int16 c = 0; // RTU-REG 输出类型 1 和 RTU-COIL 输出类型 0
             // The loop stops at the first row with an empty column 0, in the same way as the
             // counting loops of the other methods.
-            for (ushort i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() != null; i++)
+            for (ushort i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() != null; i++)
             {
                 // Read commands of coils or status set a back to 0. Because of this, a later coil
                 // read cancels an earlier register read.

@@ -20,7 +20,7 @@ namespace 网关
             Int16 bitSize = 0;
             // The scan ends at the first row whose column 0 is empty, so later rows are never
             // counted. The table's last row is always left out.
-            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
+            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
             {
                 string sCmd = EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value.ToString();
                 if ((sCmd == g_MB指令_01_Read_Coils) ||
@@ -112,7 +112,7 @@ namespace 网关
             Int16 num01 = 0;
             Int16 num02 = 0;
             Int16 num03 = 0;
-            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
+            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
             {
                 string sCmd = EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value.ToString();
                 if ((sCmd == g_MB指令_01_Read_Coils) ||

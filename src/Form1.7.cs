@@ -560,9 +560,9 @@ namespace 网关
                         UInt16 TXPDO数量 = 0;
 
                         // Scans the command table up to the first row whose first cell is empty.
-                        // RowCount - 1 leaves out the last grid row. A row whose Value is null
-                        // makes ToString throw before the empty-text test is reached.
-                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
+                        // RowCount - 1 leaves out the last grid row. A first cell whose Value is
+                        // null counts as empty.
+                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
                         {
                             // Only the four write commands produce RxPdo mappings. A row is
                             // matched when its command cell has exactly the same text as one of
@@ -863,7 +863,7 @@ namespace 网关
                         UInt16 RXPDO数量 = 0;
                         // Same scan as for the write rows, repeated for the read commands. It
                         // stops at the first empty row in the same way.
-                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
+                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
                         {
                             if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_01_Read_Coils ||
                                 EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_02_Read_Status ||
@@ -1222,7 +1222,7 @@ namespace 网关
                                 String 显示值 = "";
                                 for (UInt16 m = 0; m < EtherCAT网关_COM口命令表.ColumnCount; m++)
                                 {
-                                    显示值 = 显示值 + EtherCAT网关_COM口命令表.Rows[n].Cells[m].Value.ToString() + ",";
+                                    显示值 = 显示值 + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[m].Value) + ",";
                                 }
                                 Eeprom_注释 = ESI_Xml.CreateComment(显示值);
                                 Eeprom.AppendChild(Eeprom_注释);

@@ -77,7 +77,7 @@ namespace 网关
         // 对生成器 PDO 循环所到的每一命令行 n，填槽 写起始编号 + n 或 读起始编号 + n
         void 填充每条命令的数据类型(int 写起始编号, int 读起始编号, bool 映射)
         {
-            for (int n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != ""; n++)
+            for (int n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != ""; n++)
             {
                 List<string> 名称 = new List<string>(), 类型 = new List<string>();
                 string 方向 = 获取RTU命令PDO条目(n, 名称, 类型);
@@ -127,7 +127,7 @@ namespace 网关
         // 条件同 DT16A2、DT70B2：表中（到第一行空行为止）有功能码 15、16、03 或 04 的命令
         bool 有15_16_03_04命令()
         {
-            for (int i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() != ""; i++)
+            for (int i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != ""; i++)
             {
                 string 功能码 = EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString();
                 if (功能码 == g_MB指令_15_Write_Coils || 功能码 == g_MB指令_16_Write_Registers

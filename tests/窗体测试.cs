@@ -378,5 +378,18 @@ namespace 网关.Tests
             Assert.NotNull(数据类型(文件, "DT1600"));
             Assert.Equal(new[] { "#x1A10", "#x1A11", "#x1A12" }, Pdo(文件, "TxPdo").Select(p => (string)p.Element("Index")));
         }
+
+        [Fact]
+        public void 生成_空命令表和删除所有通道后只有CH_Null()
+        {
+            for (int 次 = 0; 次 < 2; 次++)
+            {
+                if (次 == 1)
+                    菜单("删除所有通道");
+                XDocument 文件 = 生成("空表");
+                Assert.Equal(new[] { "CH_Null" }, Pdo(文件, "RxPdo").Select(p => (string)p.Element("Name")));
+                Assert.Equal(new[] { "CH_Null" }, Pdo(文件, "TxPdo").Select(p => (string)p.Element("Name")));
+            }
+        }
     }
 }
