@@ -139,14 +139,20 @@ namespace 网关
             this.设备列表.Dock = DockStyle.Fill;
             this.设备列表.Name = "设备列表";
             //
-            // IP地址_参数列表: read-only but for the cells its _Init opens
+            // IP地址_参数列表: read-only but for the cells its _Init opens. Mono's BeginEdit
+            // refuses every cell of a read-only column, so the cells are marked, not the columns.
             //
             this.IP地址_参数列表.Columns.Add("参数", "参数");
             this.IP地址_参数列表.Columns.Add("值", "值");
             this.IP地址_参数列表.Columns.Add("说明", "说明");
-            foreach (DataGridViewColumn 列 in this.IP地址_参数列表.Columns)
+            this.IP地址_参数列表.AllowUserToAddRows = false;
+            this.IP地址_参数列表.RowCount = 21;
+            foreach (DataGridViewRow 行 in this.IP地址_参数列表.Rows)
             {
-                列.ReadOnly = true;
+                foreach (DataGridViewCell 格 in 行.Cells)
+                {
+                    格.ReadOnly = true;
+                }
             }
             this.IP地址_参数列表.Dock = DockStyle.Right;
             this.IP地址_参数列表.Name = "IP地址_参数列表";

@@ -226,10 +226,13 @@ namespace 网关.Tests
             Assert.Equal(new[] { "设备序号", "设备DHCP模式", "设备型号", "设备IP地址", "设备MAC地址", "设备子网掩码", "设备网关" },
                 Enumerable.Range(0, 7).Select(n => IP表.Rows[n].Cells[0].Value).ToArray());
             Assert.Equal("0-禁止; 1-启用", IP表.Rows[1].Cells[2].Value);
-            for (int n = 0; n < 7; n++)
+            // Only the four value cells that IP地址_参数列表_Init opens take an edit.
+            foreach (var 格 in new[] { Tuple.Create(1, 1, true), Tuple.Create(3, 1, true), Tuple.Create(5, 1, true), Tuple.Create(6, 1, true), Tuple.Create(0, 1, false), Tuple.Create(3, 0, false) })
             {
-                Assert.Equal(n != 1 && n != 3 && n != 5 && n != 6, IP表.Rows[n].Cells[1].ReadOnly);
-                Assert.True(IP表.Rows[n].Cells[0].ReadOnly);
+                IP表.CurrentCell = IP表.Rows[格.Item1].Cells[格.Item2];
+                Assert.Equal(格.Item3, IP表.BeginEdit(false));
+                IP表.CancelEdit();
+                IP表.EndEdit();
             }
 
             DataGridView 带宽表 = 控件<DataGridView>("基本配置_带宽表");
