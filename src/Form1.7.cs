@@ -734,9 +734,8 @@ namespace 网关
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
                                                 // Each coil name is the start address from cell 5
                                                 // plus the offset, so Q/R100, Q/R101 and so on for a
-                                                // start address of 100. Convert.ToInt16 throws for
-                                                // start addresses above 32767.
-                                                Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-Q/R" + (Convert.ToInt16(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                                // start address of 100.
+                                                Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-Q/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                                 Rx_Entry.AppendChild(Rx_Name2);
 
                                                 XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -799,7 +798,7 @@ namespace 网关
                                             // Register names run upward from the start address,
                                             // for example QW/R40 and QW/R41 for a start address of
                                             // 40 and a quantity of 2.
-                                            Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-QW/R" + (Convert.ToInt16(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                            Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-QW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                             Rx_Entry.AppendChild(Rx_Name2);
 
                                             XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -921,7 +920,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/R" + (Convert.ToInt16(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -977,7 +976,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/R" + (Convert.ToInt16(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -1033,7 +1032,7 @@ namespace 网关
                                             Tx_Entry.AppendChild(Tx_BitLen);
 
                                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                            Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-IW/R" + (Convert.ToInt16(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                            Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-IW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                             Tx_Entry.AppendChild(Tx_Name2);
 
                                             XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -1063,7 +1062,7 @@ namespace 网关
                                             Tx_Entry.AppendChild(Tx_BitLen);
 
                                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                            Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-IW/R" + (Convert.ToInt16(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                            Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-IW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                             Tx_Entry.AppendChild(Tx_Name2);
 
                                             XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);

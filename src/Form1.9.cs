@@ -116,7 +116,7 @@ namespace 网关
             for (short nn = 0; nn < 条目数; nn++)
             {
                 if (nn < 有效数量)
-                    名称.Add(前缀 + "R" + (单个 ? 行.Cells[5].Value.ToString() : (Convert.ToInt16(行.Cells[5].Value.ToString()) + nn).ToString()));
+                    名称.Add(前缀 + "R" + (单个 ? 行.Cells[5].Value.ToString() : (Convert.ToInt32(行.Cells[5].Value.ToString()) + nn).ToString()));
                 else
                     名称.Add(前缀 + "Padd" + (nn - 有效数量).ToString());
                 类型.Add(位 ? "BOOL" : "UINT");

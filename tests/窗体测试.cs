@@ -315,17 +315,21 @@ namespace 网关.Tests
         public void 生成_条目数按功能码取整_映射与对象类型同数()
         {
             填命令表(命令(1, Form1.g_MB指令_15_Write_Coils, "0", "10", "W15"),
-                     命令(2, Form1.g_MB指令_15_Write_Coils, "0", "17", "W17"),
+                     命令(2, Form1.g_MB指令_15_Write_Coils, "40000", "17", "W17"),
                      命令(3, Form1.g_MB指令_06_Write_Register, "7", "9", "W06"),
                      命令(4, Form1.g_MB指令_01_Read_Coils, "0", "5", "R01"),
                      命令(5, Form1.g_MB指令_02_Read_Status, "0", "16", "R02"),
-                     命令(6, Form1.g_MB指令_04_Read_Input_Registers, "0", "2", "R04"));
+                     命令(6, Form1.g_MB指令_04_Read_Input_Registers, "32768", "2", "R04"));
             XDocument 文件 = 生成("取整");
             XElement[] Rx = Pdo(文件, "RxPdo"), Tx = Pdo(文件, "TxPdo");
             Assert.Equal(new[] { 16, 32, 1, 1 }, Rx.Select(p => p.Elements("Entry").Count()));
             Assert.Equal(new[] { 16, 16, 2, 1 }, Tx.Select(p => p.Elements("Entry").Count()));
             Assert.Equal("RTU-W15-Q/Padd5", 条目名称(Rx[0])[15]);
             Assert.Equal("RTU-R01-I/Padd10", 条目名称(Tx[0])[15]);
+            // Start addresses above 32767 are valid 16-bit Modbus addresses.
+            Assert.Equal(new[] { "RTU-W17-Q/R40000", "RTU-W17-Q/R40016" }, new[] { 条目名称(Rx[1])[0], 条目名称(Rx[1])[16] });
+            Assert.Equal(new[] { "RTU-R04-IW/R32768", "RTU-R04-IW/R32769" }, 条目名称(Tx[2]));
+            Assert.Equal("RTU-R04-IW/R32769", (string)数据类型(文件, "DT6025").Elements("SubItem").Last().Element("Name"));
 
             string[] 映射 = { "DT1610", "DT1611", "DT1612", "DT1A13", "DT1A14", "DT1A15" };
             string[] 对象 = { "DT7020", "DT7021", "DT7022", "DT6023", "DT6024", "DT6025" };
