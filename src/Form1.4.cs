@@ -107,10 +107,10 @@ namespace 网关
                 // Only the first matching row matters, because the scan stops as soon as one of
                 // the four function codes is found. The empty-first-cell check still ends the scan
                 // early, so a matching row below a gap is never seen.
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_15_Write_Coils ||
-                    EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_16_Write_Registers ||
-                    EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_03_Read_Hold_Registers ||
-                    EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_04_Read_Input_Registers)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_15_Write_Coils ||
+                    Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_16_Write_Registers ||
+                    Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers ||
+                    Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                 {
                     RTU输入通道寄存状态字 = 1;
                     break;
@@ -270,7 +270,7 @@ namespace 网关
                 if ((i - 1) < EtherCAT网关_COM口命令表.RowCount - 1
                 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value) != ""
                 && EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value.ToString() != null)
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "RTU-" + EtherCAT网关_COM口命令表.Rows[i - 1].Cells[7].Value.ToString() + "-status";
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[i - 1].Cells[7].Value) + "-status";
                 else
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "RTU-status-Padd" + (i - RTU命令行数 - 1).ToString();
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "BOOL";

@@ -86,7 +86,7 @@ namespace 网关
                 {
                     // Column 7 of the command row supplies the name inside the disable bit's
                     // label.
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[z] = "RTU" + "-" + EtherCAT网关_COM口命令表.Rows[z - 1].Cells[7].Value.ToString() + "-Disable";
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[z] = "RTU" + "-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[z - 1].Cells[7].Value) + "-Disable";
                 }
                 else
                 {
@@ -146,10 +146,10 @@ namespace 网关
                 {
                     // Only function codes 15, 16, 03 and 04 add the padding byte. The first match
                     // ends the search, so i is never more than 1.
-                    if (EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value.ToString() == g_MB指令_15_Write_Coils
-                     || EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value.ToString() == g_MB指令_16_Write_Registers
-                     || EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value.ToString() == g_MB指令_03_Read_Hold_Registers
-                     || EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value.ToString() == g_MB指令_04_Read_Input_Registers)
+                    if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_15_Write_Coils
+                     || Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_16_Write_Registers
+                     || Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers
+                     || Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                     {
                         i = 1; // 找到符合条件的命令
                         break; // 找到后直接跳出循环
@@ -244,18 +244,18 @@ namespace 网关
             {
                 // Read commands of coils or status set a back to 0. Because of this, a later coil
                 // read cancels an earlier register read.
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_01_Read_Coils || EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_02_Read_Status)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_01_Read_Coils || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_02_Read_Status)
                 {
                     a = 0;
                 }
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_03_Read_Hold_Registers || EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_04_Read_Input_Registers)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                 {
                     a = 1;
                 }
                 // Every write command, whether single or multiple, coil or register, adds one
                 // element.
-                if (EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_05_Write_Coil || EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_06_Write_Register
-                 || EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_15_Write_Coils || EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString() == g_MB指令_16_Write_Registers)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_05_Write_Coil || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_06_Write_Register
+                 || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_15_Write_Coils || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_16_Write_Registers)
                 {
                     c = Convert.ToInt16(c + 0x01);
                 }

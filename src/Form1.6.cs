@@ -22,7 +22,7 @@ namespace 网关
             // counted. The table's last row is always left out.
             for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
             {
-                string sCmd = EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value.ToString();
+                string sCmd = Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value);
                 if ((sCmd == g_MB指令_01_Read_Coils) ||
                 (sCmd == g_MB指令_02_Read_Status) ||
                 (sCmd == g_MB指令_03_Read_Hold_Registers) ||
@@ -114,7 +114,7 @@ namespace 网关
             Int16 num03 = 0;
             for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
             {
-                string sCmd = EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value.ToString();
+                string sCmd = Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value);
                 if ((sCmd == g_MB指令_01_Read_Coils) ||
                 (sCmd == g_MB指令_02_Read_Status) ||
                 (sCmd == g_MB指令_03_Read_Hold_Registers) ||

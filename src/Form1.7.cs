@@ -567,10 +567,10 @@ namespace 网关
                             // Only the four write commands produce RxPdo mappings. A row is
                             // matched when its command cell has exactly the same text as one of
                             // these constants.
-                            if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_05_Write_Coil ||
-                                EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_06_Write_Register ||
-                                EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_15_Write_Coils ||
-                                EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_16_Write_Registers)
+                            if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_05_Write_Coil ||
+                                Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_06_Write_Register ||
+                                Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_15_Write_Coils ||
+                                Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_16_Write_Registers)
                             {
                                 // 5648 is 0x1610 and 28704 is 0x7020. The index uses the row
                                 // number n, not a count of write rows, so read rows leave gaps.
@@ -599,7 +599,7 @@ namespace 网关
                                     XmlElement Rx_Name = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
                                     // Channel names are numbered from 1 by row. For example, row 0
                                     // becomes "CH1-" followed by the name in cell 7.
-                                    Rx_Name.InnerText = "CH" + (n + 1).ToString() + "-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString();
+                                    Rx_Name.InnerText = "CH" + (n + 1).ToString() + "-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value);
 
                                     Rx.AppendChild(Rx_Name);
 
@@ -609,7 +609,7 @@ namespace 网关
                                     double Q = double.Parse(EtherCAT网关_COM口命令表.Rows[n].Cells[6].Value.ToString());
                                     Int32 QQQ;
 
-                                    if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_05_Write_Coil)
+                                    if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_05_Write_Coil)
                                     {
                                         // A single coil write is padded to 16 one-bit entries so
                                         // that the mapping fills a whole 16-bit word. Entry 1 is
@@ -636,7 +636,7 @@ namespace 网关
                                                 Rx_Entry.AppendChild(Rx_BitLen);
 
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-Q/R" + EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString();
+                                                Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-Q/R" + EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString();
                                                 Rx_Entry.AppendChild(Rx_Name2);
 
                                                 XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -661,7 +661,7 @@ namespace 网关
                                                 // Padding entries are numbered from 0. With nn
                                                 // running from 1 to 15, the names run from Padd0 to
                                                 // Padd14.
-                                                Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-Q/Padd" + (nn - 1).ToString();
+                                                Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-Q/Padd" + (nn - 1).ToString();
                                                 Rx_Entry.AppendChild(Rx_Name2);
 
                                                 XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -671,7 +671,7 @@ namespace 网关
 
                                         }
                                     }
-                                    else if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_06_Write_Register)
+                                    else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_06_Write_Register)
                                     {
                                         // A single register write always maps exactly one 16-bit
                                         // UINT entry, whatever quantity is in cell 6.
@@ -695,7 +695,7 @@ namespace 网关
                                             Rx_Entry.AppendChild(Rx_BitLen);
 
                                             XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                            Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-QW/R" + EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString();
+                                            Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-QW/R" + EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString();
                                             Rx_Entry.AppendChild(Rx_Name2);
 
                                             XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -704,7 +704,7 @@ namespace 网关
 
                                         }
                                     }
-                                    else if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_15_Write_Coils)
+                                    else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_15_Write_Coils)
                                     {
                                         // Rounds the coil count up to a whole number of 16-bit
                                         // words. For example, Q = 10 gives 16 entries (10 coils
@@ -735,7 +735,7 @@ namespace 网关
                                                 // Each coil name is the start address from cell 5
                                                 // plus the offset, so Q/R100, Q/R101 and so on for a
                                                 // start address of 100.
-                                                Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-Q/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                                Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-Q/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                                 Rx_Entry.AppendChild(Rx_Name2);
 
                                                 XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -761,7 +761,7 @@ namespace 网关
                                                 // For whole-number quantities this still prints as
                                                 // an integer. For example, Q = 10 with nn = 10 gives
                                                 // "Padd0".
-                                                Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-Q/Padd" + (nn - Q).ToString();
+                                                Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-Q/Padd" + (nn - Q).ToString();
                                                 Rx_Entry.AppendChild(Rx_Name2);
 
                                                 XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -771,7 +771,7 @@ namespace 网关
 
                                         }
                                     }
-                                    else if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_16_Write_Registers)
+                                    else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_16_Write_Registers)
                                     {
                                         // Each register maps to one UINT entry with no padding.
                                         // Convert.ToInt32 rounds a fractional quantity to the
@@ -798,7 +798,7 @@ namespace 网关
                                             // Register names run upward from the start address,
                                             // for example QW/R40 and QW/R41 for a start address of
                                             // 40 and a quantity of 2.
-                                            Rx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-QW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                            Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-QW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                             Rx_Entry.AppendChild(Rx_Name2);
 
                                             XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -864,10 +864,10 @@ namespace 网关
                         // stops at the first empty row in the same way.
                         for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
                         {
-                            if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_01_Read_Coils ||
-                                EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_02_Read_Status ||
-                                EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_03_Read_Hold_Registers ||
-                                EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_04_Read_Input_Registers)
+                            if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_01_Read_Coils ||
+                                Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_02_Read_Status ||
+                                Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers ||
+                                Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                             {
                                 // 6672 is 0x1A10 and 24608 is 0x6020. As with the outputs, the row
                                 // number is used, so write rows leave gaps in the TxPdo indexes.
@@ -888,14 +888,14 @@ namespace 网关
                                     Tx.AppendChild(Tx_Index);
 
                                     XmlElement Tx_Name = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                    Tx_Name.InnerText = "CH" + (n + 1).ToString() + "-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString();
+                                    Tx_Name.InnerText = "CH" + (n + 1).ToString() + "-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value);
                                     Tx.AppendChild(Tx_Name);
 
                                     double Q = double.Parse(EtherCAT网关_COM口命令表.Rows[n].Cells[6].Value.ToString());
                                     Int32 QQQ;
 
 
-                                    if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_01_Read_Coils)
+                                    if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_01_Read_Coils)
                                     {
                                         // Coil reads are rounded up to whole 16-bit words, the
                                         // same way as multi-coil writes. For example, Q = 5 gives
@@ -920,7 +920,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -942,7 +942,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/Padd" + (nn - Q).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/Padd" + (nn - Q).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -952,7 +952,7 @@ namespace 网关
 
                                         }
                                     }
-                                    else if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_02_Read_Status)
+                                    else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_02_Read_Status)
                                     {
                                         // Status inputs follow the same rounding as coil reads.
                                         // For example, Q = 20 gives 32 entries.
@@ -976,7 +976,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -998,7 +998,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-I/Padd" + (nn - Q).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/Padd" + (nn - Q).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -1009,7 +1009,7 @@ namespace 网关
                                         }
 
                                     }
-                                    else if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_03_Read_Hold_Registers)
+                                    else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers)
                                     {
                                         // Each holding register maps to one 16-bit UINT entry. The
                                         // quantity sets how many entries there are.
@@ -1032,7 +1032,7 @@ namespace 网关
                                             Tx_Entry.AppendChild(Tx_BitLen);
 
                                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                            Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-IW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                            Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-IW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                             Tx_Entry.AppendChild(Tx_Name2);
 
                                             XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -1041,7 +1041,7 @@ namespace 网关
 
                                         }
                                     }
-                                    else if (EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value.ToString() == g_MB指令_04_Read_Input_Registers)
+                                    else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                                     {
                                         QQQ = Convert.ToInt32(Q);
                                         for (short nn = 0; nn < QQQ; nn++)
@@ -1062,7 +1062,7 @@ namespace 网关
                                             Tx_Entry.AppendChild(Tx_BitLen);
 
                                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                            Tx_Name2.InnerText = "RTU-" + EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value.ToString() + "-IW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
+                                            Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-IW/R" + (Convert.ToInt32(EtherCAT网关_COM口命令表.Rows[n].Cells[5].Value.ToString()) + nn).ToString();
                                             Tx_Entry.AppendChild(Tx_Name2);
 
                                             XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -1206,9 +1206,9 @@ namespace 网关
                                 for (UInt16 m = 0; m < EtherCAT网关_COM口参数表.ColumnCount; m++)
                                 {
                                     // Each cell is followed by a comma, so a row of cells a, b and
-                                    // c becomes "a,b,c,". A cell with a null Value makes ToString
-                                    // throw and stops the save.
-                                    显示值 = 显示值 + EtherCAT网关_COM口参数表.Rows[n].Cells[m].Value.ToString() + ",";
+                                    // c becomes "a,b,c,". A cell with a null Value gives an empty
+                                    // field.
+                                    显示值 = 显示值 + Convert.ToString(EtherCAT网关_COM口参数表.Rows[n].Cells[m].Value) + ",";
                                 }
                                 Eeprom_注释 = ESI_Xml.CreateComment(显示值);
                                 Eeprom.AppendChild(Eeprom_注释);

@@ -97,7 +97,7 @@ namespace 网关
         string 获取RTU命令PDO条目(int n, List<string> 名称, List<string> 类型)
         {
             DataGridViewRow 行 = EtherCAT网关_COM口命令表.Rows[n];
-            string 功能码 = 行.Cells[4].Value.ToString();
+            string 功能码 = Convert.ToString(行.Cells[4].Value);
             bool 单个 = 功能码 == g_MB指令_05_Write_Coil || 功能码 == g_MB指令_06_Write_Register;
             bool 位 = 功能码 == g_MB指令_05_Write_Coil || 功能码 == g_MB指令_15_Write_Coils || 功能码 == g_MB指令_01_Read_Coils || 功能码 == g_MB指令_02_Read_Status;
             string 方向;
@@ -112,7 +112,7 @@ namespace 网关
             double Q = double.Parse(行.Cells[6].Value.ToString());
             double 有效数量 = 单个 ? 1 : Q;
             int 条目数 = 位 ? Convert.ToInt32(16 * Math.Ceiling(有效数量 / 16)) : Convert.ToInt32(有效数量);
-            string 前缀 = "RTU-" + 行.Cells[7].Value.ToString() + "-" + 方向 + (位 ? "/" : "W/");
+            string 前缀 = "RTU-" + Convert.ToString(行.Cells[7].Value) + "-" + 方向 + (位 ? "/" : "W/");
             for (short nn = 0; nn < 条目数; nn++)
             {
                 if (nn < 有效数量)
@@ -129,7 +129,7 @@ namespace 网关
         {
             for (int i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != ""; i++)
             {
-                string 功能码 = EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value.ToString();
+                string 功能码 = Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value);
                 if (功能码 == g_MB指令_15_Write_Coils || 功能码 == g_MB指令_16_Write_Registers
                  || 功能码 == g_MB指令_03_Read_Hold_Registers || 功能码 == g_MB指令_04_Read_Input_Registers)
                     return true;

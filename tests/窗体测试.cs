@@ -268,6 +268,8 @@ namespace 网关.Tests
             控件<TextBox>("textBox_RTU超时时间").Text = "100";
             控件<ComboBox>("comboBox_输出保持").SelectedItem = "Enable";
             控件<ComboBox>("comboBox_数据流保持").SelectedItem = "Disable";
+            命令表.Rows[2].Cells[3].Value = null;
+            控件<DataGridView>("EtherCAT网关_COM口参数表").Rows[5].Cells[1].Value = null;
             XDocument 文件 = 生成("生成");
 
             Assert.Equal("xml文件信息：" + Application.StartupPath + @"\XML文件\生成" + 日期 + ".xml", 提示);
@@ -308,7 +310,8 @@ namespace 网关.Tests
             Assert.Equal(Form1.ModbusComment解析标记, 注释[0]);
             Assert.Equal("EC站号:1,RTU超时:100,输出保持:Enable,关闭实时数据流:Disable,", 注释[1]);
             Assert.Equal("COM1,- - - - -,9600,8,1,NULL,RTU Master,5,20,", 注释[2]);
-            Assert.Equal("3,Enable,COM1,1,03 Read Hold Registers,10,3,C,Enable,Enable,", 注释[10]);
+            Assert.Equal("COM6,,9600,8,1,NULL,RTU Master,5,20,", 注释[7]);
+            Assert.Equal("3,Enable,COM1,,03 Read Hold Registers,10,3,C,Enable,Enable,", 注释[10]);
         }
 
         [Fact]
@@ -387,12 +390,15 @@ namespace 网关.Tests
         }
 
         [Fact]
-        public void 生成_空命令表和删除所有通道后只有CH_Null()
+        public void 生成_空命令表_删除所有通道后_只填序号的行_只有CH_Null()
         {
-            for (int 次 = 0; 次 < 2; 次++)
+            for (int 次 = 0; 次 < 3; 次++)
             {
                 if (次 == 1)
                     菜单("删除所有通道");
+                // A row being typed in: its number and nothing else yet.
+                if (次 == 2)
+                    命令表.Rows[0].Cells[0].Value = "1";
                 XDocument 文件 = 生成("空表");
                 Assert.Equal(new[] { "CH_Null" }, Pdo(文件, "RxPdo").Select(p => (string)p.Element("Name")));
                 Assert.Equal(new[] { "CH_Null" }, Pdo(文件, "TxPdo").Select(p => (string)p.Element("Name")));
