@@ -242,12 +242,7 @@ namespace 网关
             // counting loops of the other methods.
             for (ushort i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() != null; i++)
             {
-                // Read commands of coils or status set a back to 0. Because of this, a later coil
-                // read cancels an earlier register read.
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_01_Read_Coils || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_02_Read_Status)
-                {
-                    a = 0;
-                }
+                // Any register read sets a to 1; a coil or status read leaves it as it is.
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                 {
                     a = 1;
@@ -260,10 +255,9 @@ namespace 网关
                     c = Convert.ToInt16(c + 0x01);
                 }
             }
-            // Element count k = output-command count c + 1 + a. The flag a only keeps the value
-            // set by the last read command before the loop stopped, so it is 0 or 1 and not a
-            // count. Example: three write commands and a final read of registers give k = 3 + 1 +
-            // 1 = 5.
+            // Element count k = output-command count c + 1 + a. The flag a is 1 when any register
+            // read comes before the loop stopped, so it is 0 or 1 and not a count. Example: three
+            // write commands and a read of registers give k = 3 + 1 + 1 = 5.
             Int16 k = Convert.ToInt16(c + 1 + a);
             // There are always two sub-items: the SubIndex number and a single Elements array,
             // whatever the value of k.

@@ -357,6 +357,12 @@ namespace 网关.Tests
             Assert.All(条件类型, 名称 => Assert.NotNull(数据类型(文件, 名称)));
             Assert.Equal("Padd-TX-bytes", (string)数据类型(文件, "DT60B2").Elements("SubItem").Last().Element("Name"));
 
+            // A status read after the register read keeps the output array's element for DT70B2.
+            填命令表(命令(1, Form1.g_MB指令_04_Read_Input_Registers, "0", "1", "A"), 命令(2, Form1.g_MB指令_02_Read_Status, "0", "3", "B"));
+            文件 = 生成("条件");
+            Assert.NotNull(数据类型(文件, "DT70B2"));
+            Assert.Equal("2", (string)数据类型(文件, "DT1C12ARR").Descendants("Elements").Single());
+
             填命令表(命令(1, Form1.g_MB指令_06_Write_Register, "0", "1", "A"));
             文件 = 生成("条件");
             Assert.All(条件类型, 名称 => Assert.Null(数据类型(文件, 名称)));
