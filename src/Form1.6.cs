@@ -157,7 +157,8 @@ namespace 网关
             {
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "Elements";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "DTF010ARR";
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(num03 * 16);
+                // Element data is 32 bits per UDINT element, as in the DTF010ARR size below.
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(num03 * 32);
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16);
             }
             // Every subitem, including subindex 0, is read-only and optional.

@@ -299,6 +299,8 @@ namespace 网关.Tests
             Assert.Null(数据类型(文件, "DT1612"));
             Assert.Equal("488", (string)数据类型(文件, "DT1C33").Element("BitSize"));
             Assert.Equal("48", (string)数据类型(文件, "DTF000").Element("BitSize"));
+            // Reads and writes: two UDINT elements, the same size in the record and its array type.
+            Assert.Equal(new[] { "80", "64", "64" }, new[] { 数据类型(文件, "DTF010").Element("BitSize"), 数据类型(文件, "DTF010").Elements("SubItem").Last().Element("BitSize"), 数据类型(文件, "DTF010ARR").Element("BitSize") }.Select(e => e.Value));
             Assert.Equal("RTU_Null", (string)数据类型(文件, "DT6000").Elements("SubItem").Last().Element("Name"));
             Assert.Equal("80", (string)数据类型(文件, "STRING(10)").Element("BitSize"));
 
