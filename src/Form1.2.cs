@@ -18,9 +18,10 @@ namespace 网关
             // other filler run afterwards changes it.
             EC_Objects_Obiect_DTxxxx[内存编号].Index = EC_Objects_Obiect_名称[内存编号];
             EC_Objects_Obiect_DTxxxx[内存编号].Name = "Device name";
-            EC_Objects_Obiect_DTxxxx[内存编号].Type = "STRING(10)";
-            // BitSize is derived from the Type text, so changing the STRING length above changes
-            // the size without any other edit.
+            // The default name below is 11 characters long.
+            EC_Objects_Obiect_DTxxxx[内存编号].Type = "STRING(11)";
+            // BitSize is looked up from the Type text in EC_DataTypes_BasicType, which must list
+            // this STRING length.
             EC_Objects_Obiect_DTxxxx[内存编号].BitSize = GetBitSize(EC_Objects_Obiect_DTxxxx[内存编号].Type);
             EC_Objects_Obiect_DTxxxx[内存编号].Info = "Info";
             // Default value kept as hex text, the same form the Identity sub-items use.

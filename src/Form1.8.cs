@@ -137,7 +137,7 @@ namespace 网关
         // 0 DT1C00ARR, 1 DT1C12ARR, 2 DT1C13ARR, 3 DTF010ARR
         public EC_DataTypes_ARR[] EC_DataTypes_ARR_XXXX = new EC_DataTypes_ARR[4];
 
-        public const int EC_DataTypes_Basic生成数量 = 5;
+        public const int EC_DataTypes_Basic生成数量 = 6;
         public EC_DataTypes_Basic[] EC_DataTypes_BasicType =
         {
             new EC_DataTypes_Basic { Name = "BOOL", BitSize = "1" },
@@ -145,6 +145,7 @@ namespace 网关
             new EC_DataTypes_Basic { Name = "UINT", BitSize = "16" },
             new EC_DataTypes_Basic { Name = "UDINT", BitSize = "32" },
             new EC_DataTypes_Basic { Name = "STRING(10)", BitSize = "80" },
+            new EC_DataTypes_Basic { Name = "STRING(11)", BitSize = "88" },
         };
 
         // PDO 地址，由生成器写入

@@ -303,6 +303,9 @@ namespace 网关.Tests
             Assert.Equal(new[] { "80", "64", "64" }, new[] { 数据类型(文件, "DTF010").Element("BitSize"), 数据类型(文件, "DTF010").Elements("SubItem").Last().Element("BitSize"), 数据类型(文件, "DTF010ARR").Element("BitSize") }.Select(e => e.Value));
             Assert.Equal("RTU_Null", (string)数据类型(文件, "DT6000").Elements("SubItem").Last().Element("Name"));
             Assert.Equal("80", (string)数据类型(文件, "STRING(10)").Element("BitSize"));
+            Assert.Equal("88", (string)数据类型(文件, "STRING(11)").Element("BitSize"));
+            XElement 设备名 = 文件.Descendants("Object").Single(o => (string)o.Element("Index") == "#x1008");
+            Assert.Equal(new[] { "STRING(11)", "88" }, new[] { (string)设备名.Element("Type"), (string)设备名.Element("BitSize") });
 
             XElement 标识 = 文件.Descendants("Object").Single(o => (string)o.Element("Index") == "#x1018");
             Assert.Equal(new[] { "04", "10000000", "717B0265", "11010200", "78563412" }, 标识.Descendants("DefaultData").Select(d => d.Value));
