@@ -378,7 +378,8 @@ namespace 网关
             }
 
             //绘制标签文自
-            e.Graphics.DrawString(((TabControl)sender).TabPages[e.Index].Text, 标签.Font, new SolidBrush(Color.Black), (RectangleF)e.Bounds, strFormat);
+            e.Graphics.DrawString(((TabControl)sender).TabPages[e.Index].Text, 标签.Font, Brushes.Black, (RectangleF)e.Bounds, strFormat);
+            strFormat.Dispose();
         }
 
         //优化界面刷新速度
