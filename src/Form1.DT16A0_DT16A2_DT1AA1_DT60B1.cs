@@ -1,10 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Timers;
-using Microsoft.Win32;
-using System.Drawing.Text;
 
 namespace 网关
 {

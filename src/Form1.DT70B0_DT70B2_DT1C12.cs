@@ -1,20 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using 网关;
-using System.IO.Ports;
-using System.Threading;
-using System.Net.Sockets;
-using System.Diagnostics.Eventing.Reader;
-using System.Runtime.Remoting.Contexts;
-using System.Runtime.InteropServices.ComTypes;
-using System.Timers;
-using System.Security.Policy;
-using System.Runtime.ExceptionServices;
-using System.Xml.Xsl;
-using System.Reflection.Emit;
-using System.Data.SqlClient;
-using Thread = System.Threading.Thread;
 namespace 网关
 {
     public partial class Form1 : Form

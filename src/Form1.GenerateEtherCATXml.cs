@@ -1,8 +1,6 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Xml;
 using System.Windows.Forms;
-using System.IO.Ports;
 
 namespace 网关
 {

@@ -1,9 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.Media; // 为了播放音乐档，需要先引入System.Media;
-using System.Collections;//为了可以建立arraylist,需要先引入System.Collections;
-using System.Xml;//为了可以使用Xml对象，需要先引用System.Xml.dll;            
 
 
 namespace 网关
