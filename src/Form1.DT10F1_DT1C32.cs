@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace 网关
 {
-    public partial class Form1 : System.Windows.Forms.Form
+    public partial class Form1 : Form
     {
         /// <summary>
         /// Fills slot 2 of the data type table with the fixed layout of a three-entry object: an
@@ -20,23 +20,22 @@ namespace 网关
             EC_DataTypes_Obiect_DTxxxx[内存编号].Name = EC_DataTypes_Obiect_名称[内存编号];
             EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = "64";
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = 3;
-            // SubItem - 1 + 1 is just SubItem, so every per-entry array has exactly 3 elements,
-            // indexed 0 to 2.
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
+            // Every per-entry array has exactly SubItem elements, indexed 0 to 2.
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
 
             //一维Element不定长
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
 
             //二维数组不定长
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
 
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[0] = "SubIndex number";
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[1] = "Local Error Reaction";
@@ -113,21 +112,21 @@ namespace 网关
 
             // Each per-entry array gets 33 elements, indexed 0 to 32, including the unused gap
             // slots.
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
 
             //一维Element不定长
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
 
             //二维数组不定长
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
-            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 + 1, Flay数量 - 1 + 1];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute_Lengh = new short[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
+            EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Type_SetAttribute = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem, Flay数量];
 
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[0] = "SubIndex number";
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[1] = "Synchronization Type";
@@ -146,12 +145,10 @@ namespace 网关
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[12] = "Cycle Time Too Small";
 
             // Fills names 13 through 31 with empty strings: the upper bound is SubItem - 2, which
-            // is 31 when SubItem is 33, so slot 32 is left for the last entry below. If SubItem
-            // were below 2, the bound would be negative and Convert.ToUInt16 would throw an
-            // OverflowException.
-            for (ushort sgv3 = 13; sgv3 <= Convert.ToUInt16(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1 - 1); sgv3++)
+            // is 31 when SubItem is 33, so slot 32 is left for the last entry below.
+            for (ushort i = 13; i <= EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 2; i++)
             {
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[sgv3] = "";
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "";
             }
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[32] = "Sync Error";
 

@@ -19,8 +19,7 @@ namespace 网关
             // read. A first cell whose Value is null counts as empty.
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
-                    || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == "")
                     break;
                 RTU命令行数++;
             }
@@ -60,13 +59,13 @@ namespace 网关
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[0] = 0;
             for (ushort i = 1; i < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; i++)
             {
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "SubIndex " + (i).ToString("000");
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "SubIndex " + i.ToString("000");
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "UDINT";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]);
                 // Entries are laid out back to back from bit 16, with subindex 0 taking the first
                 // 16 bits. Entry i starts at 16 + (i - 1) * its bit size. Convert.ToInt16 throws
                 // if this passes 32767, which caps how many entries the object can have.
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * (GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i])));
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]));
             }
             // The total size is the end of the last entry, its offset plus its bit size. This
             // relies on the entries being in ascending offset order with no gaps. With only
@@ -96,8 +95,7 @@ namespace 网关
             Int16 RTU输入通道寄存状态字 = 0;
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
-                    || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == "")
                     break;
                 // Only the first matching row matters, because the scan stops as soon as one of
                 // the four function codes is found. The empty-first-cell check still ends the scan
@@ -136,10 +134,10 @@ namespace 网关
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[0] = 0;
                 for (ushort i = 1; i < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; i++)
                 {
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "SubIndex " + (i).ToString("000");
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "SubIndex " + i.ToString("000");
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "UDINT";
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]);
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * (GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i])));
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]));
                 }
                 EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = (
                           EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]
@@ -167,8 +165,7 @@ namespace 网关
             Int16 RTU命令行数 = 0;
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
-                    || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == "")
                     break;
                 RTU命令行数++;
             }
@@ -198,10 +195,10 @@ namespace 网关
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[0] = 0;
             for (ushort i = 1; i < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; i++)
             {
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "SubIndex " + (i).ToString("000");
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "SubIndex " + i.ToString("000");
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "UDINT";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]);
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * (GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i])));
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]));
             }
             EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = (
                       EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]
@@ -228,8 +225,7 @@ namespace 网关
             Int16 RTU命令行数 = 0;
             for (Int16 i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1; i++)
             {
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == ""
-                    || EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() == null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) == "")
                     break;
                 RTU命令行数++;
             }
@@ -263,8 +259,7 @@ namespace 网关
                 // padding, numbered from 0. For 10 commands, subindices 11 to 16 become Padd0 to
                 // Padd5.
                 if ((i - 1) < EtherCAT网关_COM口命令表.RowCount - 1
-                && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value) != ""
-                && EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value.ToString() != null)
+                && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i - 1].Cells[0].Value) != "")
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[i - 1].Cells[7].Value) + "-status";
                 else
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "RTU-status-Padd" + (i - RTU命令行数 - 1).ToString();
@@ -273,7 +268,7 @@ namespace 网关
                 // With BOOL entries the status bits are packed one per subindex from bit 16.
                 // Rounding the count up to a multiple of 8 keeps the block a whole number of
                 // bytes.
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * (GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i])));
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16 + (i - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i]));
             }
             EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = (
                       EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]
@@ -292,7 +287,7 @@ namespace 网关
             {
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags[i] = "Flags";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh[i] = 3;
-                for (ushort j = 0; j < 3; j++)
+                for (ushort j = 0; j < Flay数量; j++)
                 {
                     EC_DataTypes_Obiect_DTxxxx[内存编号].Flags_Name_SetAttribute_Lengh[i, j] = 0;
                 }

@@ -20,7 +20,7 @@ namespace 网关
             Int16 bitSize = 0;
             // The scan ends at the first row whose column 0 is empty, so later rows are never
             // counted. The table's last row is always left out.
-            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
+            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != ""; h++)
             {
                 string sCmd = Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value);
                 if ((sCmd == g_MB指令_01_Read_Coils) ||
@@ -28,7 +28,7 @@ namespace 网关
                 (sCmd == g_MB指令_03_Read_Hold_Registers) ||
                 (sCmd == g_MB指令_04_Read_Input_Registers))
                 {
-                    num = Convert.ToInt16(num + 1);
+                    num++;
                 }
             }
             // With no read commands there are 2 elements; otherwise there are reads + 3. For
@@ -44,7 +44,7 @@ namespace 网关
 
             // Two subitems: index 0 holds the subindex count and index 1 holds the element array.
             // Every array below is sized from this value.
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(2);//Number
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = 2;//Number
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new Int16[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -68,7 +68,7 @@ namespace 网关
                 // Element data is 16 bits per UINT element. For example, 7 elements give 112 bits.
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(bitSize * 16);
                 // Elements start at bit 16, not directly after the 8-bit USINT subindex.
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = 16;
             }
             // The total size is the last subitem's offset plus its size. For example, 16 + 112 =
             // 128 bits.
@@ -112,7 +112,7 @@ namespace 网关
             Int16 num01 = 0;
             Int16 num02 = 0;
             Int16 num03 = 0;
-            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value.ToString() != null); h++)
+            for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != ""; h++)
             {
                 string sCmd = Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value);
                 if ((sCmd == g_MB指令_01_Read_Coils) ||
@@ -136,7 +136,7 @@ namespace 网关
             // Always 0, 1 or 2: one element for reads if any exist, and one for writes if any
             // exist.
             num03 = Convert.ToInt16(num01 + num02);
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(2);//Number
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = 2;//Number
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new Int16[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -159,7 +159,7 @@ namespace 网关
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "DTF010ARR";
                 // Element data is 32 bits per UDINT element, as in the DTF010ARR size below.
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(num03 * 32);
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = Convert.ToInt16(16);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = 16;
             }
             // Every subitem, including subindex 0, is read-only and optional.
             for (ushort i = 0; i < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; i++)

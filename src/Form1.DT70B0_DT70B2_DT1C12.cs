@@ -18,7 +18,7 @@ namespace 网关
             // leaves out the grid's new-row line. A null cell Value counts as empty.
             for (ushort k = 0; k < EtherCAT网关_COM口命令表.RowCount - 1; k++)
             {
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "")
                 {
                     i++; // 计算子项数量
                 }
@@ -41,7 +41,7 @@ namespace 网关
             // Count is one SubIndex-number entry plus the command bits rounded up to whole bytes.
             // Example: i = 10 gives m = 1 and 1 + (1 + 1) * 8 = 17 sub-items; i = 16 gives 1 + 2 *
             // 8 = 17; i = 0 gives 1.
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = System.Convert.ToInt16(n + (m + i / 8) * 8);
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(n + (m + i / 8) * 8);
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new Int16[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -67,11 +67,11 @@ namespace 网关
             for (ushort z = 1; z < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; z++)
             {
                 // 子类z Index Name属性
-                if (z <= EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value.ToString() != null)
+                if (z <= EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[z - 1].Cells[0].Value) != "")
                 {
                     // Column 7 of the command row supplies the name inside the disable bit's
                     // label.
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[z] = "RTU" + "-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[z - 1].Cells[7].Value) + "-Disable";
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[z] = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[z - 1].Cells[7].Value) + "-Disable";
                 }
                 else
                 {
@@ -84,10 +84,10 @@ namespace 网关
                 // 子类z Index BitSize属性
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[z] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[z]);
                 // 子类z Index BitOffs属性   
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[z] = Convert.ToInt16((16 + ((z - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[z]))));
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[z] = Convert.ToInt16(16 + (z - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[z]));
             }
             // 主类DT70B0 BitSize属性
-            EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = ((EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]) + (GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]))).ToString();
+            EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = (EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1] + GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1])).ToString();
             // 子类0 Flags属性 名称
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags[0] = "Flags";
             // Sub-item 0 gets only Access and Category, with no PdoMapping, so it cannot be
@@ -127,7 +127,7 @@ namespace 网关
             int i = 0;
             for (ushort k = 0; k < EtherCAT网关_COM口命令表.RowCount - 1; k++)
             {
-                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value.ToString() != null)
+                if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "")
                 {
                     // Only function codes 15, 16, 03 and 04 add the padding byte. The first match
                     // ends the search, so i is never more than 1.
@@ -180,10 +180,10 @@ namespace 网关
                     // 子类w Index BitSize属性
                     EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[w] = GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[w]);
                     // 子类w Index BitOffs属性   
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[w] = Convert.ToInt16((16 + ((w - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[w]))));
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[w] = Convert.ToInt16(16 + (w - 1) * GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[w]));
                 }
                 // 主类DT70B2 BitSize属性
-                EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = ((EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]) + (GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]))).ToString();
+                EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = (EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1] + GetBitSize(EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1])).ToString();
                 // 子类0 Flags属性 名称
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags[0] = "Flags";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Flags_Lengh[0] = 2;
@@ -225,7 +225,7 @@ namespace 网关
             Int16 c = 0; // RTU-REG 输出类型 1 和 RTU-COIL 输出类型 0
             // The loop stops at the first row with an empty column 0, in the same way as the
             // counting loops of the other methods.
-            for (ushort i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value.ToString() != null; i++)
+            for (ushort i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != ""; i++)
             {
                 // Any register read sets a to 1; a coil or status read leaves it as it is.
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
@@ -237,7 +237,7 @@ namespace 网关
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_05_Write_Coil || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_06_Write_Register
                  || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_15_Write_Coils || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_16_Write_Registers)
                 {
-                    c = Convert.ToInt16(c + 0x01);
+                    c++;
                 }
             }
             // Element count k = output-command count c + 1 + a. The flag a is 1 when any register
@@ -246,7 +246,7 @@ namespace 网关
             Int16 k = Convert.ToInt16(c + 1 + a);
             // There are always two sub-items: the SubIndex number and a single Elements array,
             // whatever the value of k.
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16((2));
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = 2;
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new Int16[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -274,12 +274,12 @@ namespace 网关
                 // 子类l Index Type属性
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[l] = "DT1C12ARR";
                 // 子类l Index BitSize属性  元素数*16（*16表示按字(2个字节)对齐）
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[l] = Convert.ToInt16((k) * 0x10);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[l] = Convert.ToInt16(k * 0x10);
                 // 子类l Index BitOffs属性   
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[l] = Convert.ToInt16((16));
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[l] = 16;
             }
             // 主类DT1C12_1C12ARR BitSize属性
-            EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = ((EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]) + (EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1])).ToString();
+            EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize = (EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1] + EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1]).ToString();
             // This loop starts at 0, so sub-item 0 and Elements get the same two flags. Neither
             // gets PdoMapping.
             for (ushort z = 0; z < EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem; z++)

@@ -21,15 +21,10 @@ namespace 网关
             初始化EC_DataTypes_Obiect_DTxxxx_名称();
 
             XmlDocument ESI_Xml = new XmlDocument();
-            XmlDeclaration xmldecl;
-            // The declaration is created before any element exists, so at this point
-            // DocumentElement is still null.
-            xmldecl = ESI_Xml.CreateXmlDeclaration("1.0", "utf-8", null);
-            XmlElement root = ESI_Xml.DocumentElement;
-            // Inserting before a null reference appends the node, so the declaration becomes the
-            // first child. The root is appended later and ends up after it. Reversing these steps
-            // would put the declaration after the root.
-            ESI_Xml.InsertBefore(xmldecl, root);
+            // The declaration is appended before any element exists, so it becomes the first
+            // child and the root appended later ends up after it.
+            XmlDeclaration xmldecl = ESI_Xml.CreateXmlDeclaration("1.0", "utf-8", null);
+            ESI_Xml.AppendChild(xmldecl);
 
             XmlElement EtherCATInfo = ESI_Xml.CreateElement(string.Empty, "EtherCATInfo", string.Empty);
             {
@@ -560,7 +555,7 @@ namespace 网关
                         // Scans the command table up to the first row whose first cell is empty.
                         // RowCount - 1 leaves out the last grid row. A first cell whose Value is
                         // null counts as empty.
-                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
+                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != ""; n++)
                         {
                             // Only the four write commands produce RxPdo mappings. A row is
                             // matched when its command cell has exactly the same text as one of
@@ -630,7 +625,7 @@ namespace 网关
                                                 Rx_Entry.AppendChild(Rx_SubIndex);
 
                                                 XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Rx_BitLen.InnerText = (1).ToString();
+                                                Rx_BitLen.InnerText = "1";
                                                 Rx_Entry.AppendChild(Rx_BitLen);
 
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -652,7 +647,7 @@ namespace 网关
                                                 Rx_Entry.AppendChild(Rx_SubIndex);
 
                                                 XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Rx_BitLen.InnerText = (1).ToString();
+                                                Rx_BitLen.InnerText = "1";
                                                 Rx_Entry.AppendChild(Rx_BitLen);
 
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -689,7 +684,7 @@ namespace 网关
                                             Rx_Entry.AppendChild(Rx_SubIndex);
 
                                             XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                            Rx_BitLen.InnerText = (16).ToString();
+                                            Rx_BitLen.InnerText = "16";
                                             Rx_Entry.AppendChild(Rx_BitLen);
 
                                             XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -726,7 +721,7 @@ namespace 网关
                                                 Rx_Entry.AppendChild(Rx_SubIndex);
 
                                                 XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Rx_BitLen.InnerText = (1).ToString();
+                                                Rx_BitLen.InnerText = "1";
                                                 Rx_Entry.AppendChild(Rx_BitLen);
 
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -751,7 +746,7 @@ namespace 网关
                                                 Rx_Entry.AppendChild(Rx_SubIndex);
 
                                                 XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Rx_BitLen.InnerText = (1).ToString();
+                                                Rx_BitLen.InnerText = "1";
                                                 Rx_Entry.AppendChild(Rx_BitLen);
 
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -789,7 +784,7 @@ namespace 网关
                                             Rx_Entry.AppendChild(Rx_SubIndex);
 
                                             XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                            Rx_BitLen.InnerText = (16).ToString();
+                                            Rx_BitLen.InnerText = "16";
                                             Rx_Entry.AppendChild(Rx_BitLen);
 
                                             XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -838,11 +833,11 @@ namespace 网关
                             Rx_Entry.AppendChild(Rx_Index2);
 
                             XmlElement Rx_SubIndex = ESI_Xml.CreateElement(string.Empty, "SubIndex", string.Empty);
-                            Rx_SubIndex.InnerText = (1).ToString();
+                            Rx_SubIndex.InnerText = "1";
                             Rx_Entry.AppendChild(Rx_SubIndex);
 
                             XmlElement Rx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                            Rx_BitLen.InnerText = (16).ToString();
+                            Rx_BitLen.InnerText = "16";
                             Rx_Entry.AppendChild(Rx_BitLen);
 
                             XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -860,7 +855,7 @@ namespace 网关
                         UInt16 RXPDO数量 = 0;
                         // Same scan as for the write rows, repeated for the read commands. It
                         // stops at the first empty row in the same way.
-                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != "" && EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value.ToString() != null); n++)
+                        for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != ""; n++)
                         {
                             if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_01_Read_Coils ||
                                 Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_02_Read_Status ||
@@ -914,7 +909,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_SubIndex);
 
                                                 XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Tx_BitLen.InnerText = (1).ToString();
+                                                Tx_BitLen.InnerText = "1";
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -936,7 +931,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_SubIndex);
 
                                                 XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Tx_BitLen.InnerText = (1).ToString();
+                                                Tx_BitLen.InnerText = "1";
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -970,7 +965,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_SubIndex);
 
                                                 XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Tx_BitLen.InnerText = (1).ToString();
+                                                Tx_BitLen.InnerText = "1";
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -992,7 +987,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_SubIndex);
 
                                                 XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                                Tx_BitLen.InnerText = (1).ToString();
+                                                Tx_BitLen.InnerText = "1";
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -1026,7 +1021,7 @@ namespace 网关
                                             Tx_Entry.AppendChild(Tx_SubIndex);
 
                                             XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                            Tx_BitLen.InnerText = (16).ToString();
+                                            Tx_BitLen.InnerText = "16";
                                             Tx_Entry.AppendChild(Tx_BitLen);
 
                                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -1056,7 +1051,7 @@ namespace 网关
                                             Tx_Entry.AppendChild(Tx_SubIndex);
 
                                             XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                                            Tx_BitLen.InnerText = (16).ToString();
+                                            Tx_BitLen.InnerText = "16";
                                             Tx_Entry.AppendChild(Tx_BitLen);
 
                                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
@@ -1100,11 +1095,11 @@ namespace 网关
                             Tx_Entry.AppendChild(Tx_Index2);
 
                             XmlElement Tx_SubIndex = ESI_Xml.CreateElement(string.Empty, "SubIndex", string.Empty);
-                            Tx_SubIndex.InnerText = (1).ToString();
+                            Tx_SubIndex.InnerText = "1";
                             Tx_Entry.AppendChild(Tx_SubIndex);
 
                             XmlElement Tx_BitLen = ESI_Xml.CreateElement(string.Empty, "BitLen", string.Empty);
-                            Tx_BitLen.InnerText = (16).ToString();
+                            Tx_BitLen.InnerText = "16";
                             Tx_Entry.AppendChild(Tx_BitLen);
 
                             XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
