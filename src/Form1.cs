@@ -149,7 +149,7 @@ namespace 网关
             try
             {
                 int index = EtherCAT网关_COM口命令表.CurrentRow.Index;//获取鼠标点击的那一行 
-                if (EtherCAT网关_COM口命令表.CurrentRow.Index >= 0)
+                if (index >= 0)
                 {
                     // The clipboard format is the ten cell values of columns 0 to 9, joined by
                     // commas in column order. Paste accepts only exactly this shape. If any of
@@ -181,40 +181,36 @@ namespace 网关
             string textValue = Clipboard.GetText();
             if (!string.IsNullOrEmpty(textValue))
             {
-                string[] ccc = textValue.Split(',');
+                string[] row = textValue.Split(',');
                 // The text must split into exactly ten fields. A cell value that itself contains a
                 // comma changes the count and is rejected.
-                if (ccc.Length == 10)
+                if (row.Length == 10)
                 {
-                    foreach (var aaa in ccc)
+                    int index = EtherCAT网关_COM口命令表.CurrentRow.Index;//获取鼠标点击的那一行 
+                    // The current row must not be the last row, which is the blank trailing
+                    // row, so a paste only overwrites an existing command row.
+                    if (index < EtherCAT网关_COM口命令表.RowCount - 1)
                     {
-                        string[] row = textValue.Split(',');
-                        int index = EtherCAT网关_COM口命令表.CurrentRow.Index;//获取鼠标点击的那一行 
-                        // The current row must not be the last row, which is the blank trailing
-                        // row, so a paste only overwrites an existing command row.
-                        if (index < EtherCAT网关_COM口命令表.RowCount - 1)
+                        // Fields go into the cells by position, so field j lands in column j.
+                        // The Columns.Count check keeps j inside the grid if it has fewer than
+                        // ten columns.
+                        for (int j = 0; j < row.Length && j < EtherCAT网关_COM口命令表.Columns.Count; j++)
                         {
-                            // Fields go into the cells by position, so field j lands in column j.
-                            // The Columns.Count check keeps j inside the grid if it has fewer than
-                            // ten columns.
-                            for (int j = 0; j < row.Length && (row.Length == 10 && j < EtherCAT网关_COM口命令表.Columns.Count); j++)
-                            {
-                                EtherCAT网关_COM口命令表.Rows[index].Cells[j].Value = row[j];
-                            }
-                            // Field 0 of the pasted text overwrote the row number, so column 0 is
-                            // renumbered 1-based for every row except the last. For example, the
-                            // row at index 3 gets 4.
-                            for (byte j = 0; j < EtherCAT网关_COM口命令表.Rows.Count - 1; j++)
-                            {
-                                EtherCAT网关_COM口命令表.Rows[j].Cells[0].Value = j + 1;
-                            }
-                            
-                            textBox_信息提示3.Text = "粘贴完成";
+                            EtherCAT网关_COM口命令表.Rows[index].Cells[j].Value = row[j];
                         }
-                        else
+                        // Field 0 of the pasted text overwrote the row number, so column 0 is
+                        // renumbered 1-based for every row except the last. For example, the
+                        // row at index 3 gets 4.
+                        for (byte j = 0; j < EtherCAT网关_COM口命令表.Rows.Count - 1; j++)
                         {
-                            textBox_信息提示3.Text = "未选中有效指令行，粘贴失败";
+                            EtherCAT网关_COM口命令表.Rows[j].Cells[0].Value = j + 1;
                         }
+                        
+                        textBox_信息提示3.Text = "粘贴完成";
+                    }
+                    else
+                    {
+                        textBox_信息提示3.Text = "未选中有效指令行，粘贴失败";
                     }
                 }
                 else
@@ -398,18 +394,13 @@ namespace 网关
 
         public void IPScan()
         {
-            // The array holds up to 128 addresses, and k is a byte counter for them.
-            string[] localIP = new string[128];
-            byte k = 0;
             IPAddress[] ips = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
             for (int i = 0; i < ips.Length; i++)
             {
-                // Only IPv4 addresses are kept. The address family is compared through its name.
-                if (ips[i].AddressFamily.ToString().Equals(AddressFamily.InterNetwork.ToString()))
+                // Only IPv4 addresses are kept.
+                if (ips[i].AddressFamily == AddressFamily.InterNetwork)
                 {
-                    localIP[k] = ips[i].ToString();
-                    comboBox_主机IP地址表.Items.Add(localIP[k]);
-                    k++;
+                    comboBox_主机IP地址表.Items.Add(ips[i].ToString());
                 }
             }
         }
