@@ -527,11 +527,11 @@ namespace 网关
 
             // Object indexes are written in lower-case hex after "#x", for example "#x100a". Slot
             // 0 holds #x1018.
-            EC_Objects_Obiect_名称[6] = "#x1000";
-            EC_Objects_Obiect_名称[7] = "#x1001";
-            EC_Objects_Obiect_名称[8] = "#x1008";
-            EC_Objects_Obiect_名称[9] = "#x1009";
-            EC_Objects_Obiect_名称[10] = "#x100a";
+            EC_Objects_Obiect_名称[DT1000内存起始编号] = "#x1000";
+            EC_Objects_Obiect_名称[DT1001内存起始编号] = "#x1001";
+            EC_Objects_Obiect_名称[DT1008内存起始编号] = "#x1008";
+            EC_Objects_Obiect_名称[DT1009内存起始编号] = "#x1009";
+            EC_Objects_Obiect_名称[DT100A内存起始编号] = "#x100a";
             EC_Objects_Obiect_名称[0] = "#x1018";
         }
 
