@@ -16,8 +16,8 @@ namespace 网关
             内存编号 = 560;//DT1C13
             EC_DataTypes_Obiect_DTxxxx[内存编号].Name = EC_DataTypes_Obiect_名称[内存编号];
 
-            Int16 num = 0;
-            Int16 bitSize = 0;
+            Int16 读命令数 = 0;
+            Int16 元素数 = 0;
             // The scan ends at the first row whose column 0 is empty, so later rows are never
             // counted. The table's last row is always left out.
             for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != ""; h++)
@@ -28,18 +28,18 @@ namespace 网关
                 (sCmd == g_MB指令_03_Read_Hold_Registers) ||
                 (sCmd == g_MB指令_04_Read_Input_Registers))
                 {
-                    num++;
+                    读命令数++;
                 }
             }
             // With no read commands there are 2 elements; otherwise there are reads + 3. For
             // example, 4 read commands give 7 elements.
-            if (num == 0)
+            if (读命令数 == 0)
             {
-                bitSize = Convert.ToInt16(num + 2);
+                元素数 = Convert.ToInt16(读命令数 + 2);
             }
             else
             {
-                bitSize = Convert.ToInt16(num + 2 + 1);
+                元素数 = Convert.ToInt16(读命令数 + 2 + 1);
             }
 
             // Two subitems: index 0 holds the subindex count and index 1 holds the element array.
@@ -66,7 +66,7 @@ namespace 网关
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "Elements";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "DT1C13ARR";
                 // Element data is 16 bits per UINT element. For example, 7 elements give 112 bits.
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(bitSize * 16);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(元素数 * 16);
                 // Elements start at bit 16, not directly after the 8-bit USINT subindex.
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = 16;
             }
@@ -95,10 +95,10 @@ namespace 网关
             // same count as the record above, so the two stay consistent.
             EC_DataTypes_ARR_XXXX[2].BaseType = "UINT";
             // For example, 7 elements times the UINT size gives the array size.
-            EC_DataTypes_ARR_XXXX[2].BitSize = (bitSize * GetBitSize(EC_DataTypes_ARR_XXXX[2].BaseType)).ToString();
+            EC_DataTypes_ARR_XXXX[2].BitSize = (元素数 * GetBitSize(EC_DataTypes_ARR_XXXX[2].BaseType)).ToString();
             EC_DataTypes_ARR_XXXX[2].ArrayInfo = "ArrayInfo";
             EC_DataTypes_ARR_XXXX[2].LBound = 1;
-            EC_DataTypes_ARR_XXXX[2].Elements = bitSize;//Number
+            EC_DataTypes_ARR_XXXX[2].Elements = 元素数;//Number
         }
         /// <summary>
         /// Builds the DTF010 record and the DTF010ARR element type. Read and write commands each
@@ -109,9 +109,9 @@ namespace 网关
             内存编号 = 562;//DTF010
             EC_DataTypes_Obiect_DTxxxx[内存编号].Name = EC_DataTypes_Obiect_名称[内存编号];
 
-            Int16 num01 = 0;
-            Int16 num02 = 0;
-            Int16 num03 = 0;
+            Int16 有读命令 = 0;
+            Int16 有写命令 = 0;
+            Int16 元素数 = 0;
             for (Int16 h = 0; h < (EtherCAT网关_COM口命令表.RowCount - 1) && Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[0].Value) != ""; h++)
             {
                 string sCmd = Convert.ToString(EtherCAT网关_COM口命令表.Rows[h].Cells[4].Value);
@@ -122,7 +122,7 @@ namespace 网关
                 {
                     // This is a presence flag, not a count. Any number of read commands still
                     // yields 1.
-                    num01 = 1;
+                    有读命令 = 1;
                 }
                 if ((sCmd == g_MB指令_05_Write_Coil) ||
                 (sCmd == g_MB指令_06_Write_Register) ||
@@ -130,12 +130,12 @@ namespace 网关
                 (sCmd == g_MB指令_16_Write_Registers))
                 {
                     // Set in the same way for write commands, so several writes still yield 1.
-                    num02 = 1;
+                    有写命令 = 1;
                 }
             }
             // Always 0, 1 or 2: one element for reads if any exist, and one for writes if any
             // exist.
-            num03 = Convert.ToInt16(num01 + num02);
+            元素数 = Convert.ToInt16(有读命令 + 有写命令);
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = 2;//Number
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -158,7 +158,7 @@ namespace 网关
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[i] = "Elements";
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[i] = "DTF010ARR";
                 // Element data is 32 bits per UDINT element, as in the DTF010ARR size below.
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(num03 * 32);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[i] = Convert.ToInt16(元素数 * 32);
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[i] = 16;
             }
             // Every subitem, including subindex 0, is read-only and optional.
@@ -178,16 +178,16 @@ namespace 网关
             EC_DataTypes_ARR_XXXX[3].Name = "DTF010ARR";
             // Array slot 3 is reserved for DTF010ARR.
             EC_DataTypes_ARR_XXXX[3].BaseType = "UDINT";
-            EC_DataTypes_ARR_XXXX[3].BitSize = (num03 * GetBitSize(EC_DataTypes_ARR_XXXX[3].BaseType)).ToString();
+            EC_DataTypes_ARR_XXXX[3].BitSize = (元素数 * GetBitSize(EC_DataTypes_ARR_XXXX[3].BaseType)).ToString();
             EC_DataTypes_ARR_XXXX[3].ArrayInfo = "ArrayInfo";
             EC_DataTypes_ARR_XXXX[3].LBound = 1;
             // With neither read nor write commands, the array has zero elements and zero bits.
-            EC_DataTypes_ARR_XXXX[3].Elements = num03;//Number
+            EC_DataTypes_ARR_XXXX[3].Elements = 元素数;//Number
 
             //DTF010
             EC_DataTypes_Obiect_DTxxxx[内存编号].BitSize =
                 (EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem - 1] +
-                (num03 * GetBitSize(EC_DataTypes_ARR_XXXX[3].BaseType))).ToString();
+                (元素数 * GetBitSize(EC_DataTypes_ARR_XXXX[3].BaseType))).ToString();
         }
         /// <summary>
         /// DT1C00ARR has a fixed size: 4 USINT elements, stored as the literal "32" bits.

@@ -13,14 +13,14 @@ namespace 网关
             // 填充数据类型属性
             EC_DataTypes_Obiect_DTxxxx[内存编号].Name = EC_DataTypes_Obiect_名称[内存编号];
             // 计算实例子实体数量
-            Int16 i = 0, m, n;
+            Int16 RTU命令行数 = 0, 补齐字节, SubIndex项数;
             // Rows are counted only up to the first row whose column 0 is empty. RowCount - 1
             // leaves out the grid's new-row line. A null cell Value counts as empty.
             for (ushort k = 0; k < EtherCAT网关_COM口命令表.RowCount - 1; k++)
             {
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "")
                 {
-                    i++; // 计算子项数量
+                    RTU命令行数++; // 计算子项数量
                 }
                 else
                 {
@@ -29,19 +29,19 @@ namespace 网关
             }
             // The bit count is rounded up to a full byte. A remainder adds one more group of 8
             // bits.
-            if (i % 8 > 0) // 补最高位1 
+            if (RTU命令行数 % 8 > 0) // 补最高位1 
             {
-                m = 1;
+                补齐字节 = 1;
             }
             else
             {
-                m = 0;
+                补齐字节 = 0;
             }
-            n = 1;
+            SubIndex项数 = 1;
             // Count is one SubIndex-number entry plus the command bits rounded up to whole bytes.
-            // Example: i = 10 gives m = 1 and 1 + (1 + 1) * 8 = 17 sub-items; i = 16 gives 1 + 2 *
-            // 8 = 17; i = 0 gives 1.
-            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(n + (m + i / 8) * 8);
+            // Example: 10 commands give 补齐字节 = 1 and 1 + (1 + 1) * 8 = 17 sub-items; 16 give
+            // 1 + 2 * 8 = 17; none give 1.
+            EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(SubIndex项数 + (补齐字节 + RTU命令行数 / 8) * 8);
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new Int16[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -75,9 +75,9 @@ namespace 网关
                 }
                 else
                 {
-                    // Padding bits fill the last byte. The suffix z - i - 1 counts from 0 upward,
-                    // so with i = 10 the sub-items 11 to 16 are named Padd0 to Padd5.
-                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[z] = "RTU-Disable-Padd" + (z - i - 1).ToString();
+                    // Padding bits fill the last byte. The suffix z - RTU命令行数 - 1 counts from 0
+                    // upward, so with 10 commands the sub-items 11 to 16 are named Padd0 to Padd5.
+                    EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name[z] = "RTU-Disable-Padd" + (z - RTU命令行数 - 1).ToString();
                 }
                 // 子类z Index Type属性
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[z] = "BOOL";
@@ -124,19 +124,19 @@ namespace 网关
         {
             // Slot 553 is shared with the name table, as 552 is in DT70B0.
             内存编号 = 553; // 对应数据类型DT70B2的内存单元 553
-            int i = 0;
+            int 填充字节数 = 0;
             for (ushort k = 0; k < EtherCAT网关_COM口命令表.RowCount - 1; k++)
             {
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[0].Value) != "")
                 {
                     // Only function codes 15, 16, 03 and 04 add the padding byte. The first match
-                    // ends the search, so i is never more than 1.
+                    // ends the search, so 填充字节数 is never more than 1.
                     if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_15_Write_Coils
                      || Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_16_Write_Registers
                      || Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers
                      || Convert.ToString(EtherCAT网关_COM口命令表.Rows[k].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                     {
-                        i = 1; // 找到符合条件的命令
+                        填充字节数 = 1; // 找到符合条件的命令
                         break; // 找到后直接跳出循环
                     }
                 }
@@ -147,12 +147,12 @@ namespace 网关
             }
             // With no matching command the object at 553 is not filled at all. Whatever it already
             // held stays as it was.
-            if (i == 1)
+            if (填充字节数 == 1)
             {
                 // 填充数据类型属性
                 EC_DataTypes_Obiect_DTxxxx[内存编号].Name = EC_DataTypes_Obiect_名称[内存编号];
-                // 1 + i is always 2 here: SubIndex number plus one USINT padding byte.
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(1 + i);
+                // 1 + 填充字节数 is always 2 here: SubIndex number plus one USINT padding byte.
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = Convert.ToInt16(1 + 填充字节数);
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize = new Int16[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -221,31 +221,31 @@ namespace 网关
             // 填充数据类型属性
             EC_DataTypes_Obiect_DTxxxx[内存编号].Name = EC_DataTypes_Obiect_名称[内存编号];
             // 计算RTU-COIL和REG输入输出命令条数
-            Int16 a = 0; // RTU-REG 输入类型 1, RTU-COIL 输入类型 0
-            Int16 c = 0; // RTU-REG 输出类型 1 和 RTU-COIL 输出类型 0
+            Int16 寄存器读 = 0; // RTU-REG 输入类型 1, RTU-COIL 输入类型 0
+            Int16 写命令数 = 0; // RTU-REG 输出类型 1 和 RTU-COIL 输出类型 0
             // The loop stops at the first row with an empty column 0, in the same way as the
             // counting loops of the other methods.
             for (ushort i = 0; i < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[0].Value) != ""; i++)
             {
-                // Any register read sets a to 1; a coil or status read leaves it as it is.
+                // Any register read sets 寄存器读 to 1; a coil or status read leaves it as it is.
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_03_Read_Hold_Registers || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                 {
-                    a = 1;
+                    寄存器读 = 1;
                 }
                 // Every write command, whether single or multiple, coil or register, adds one
                 // element.
                 if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_05_Write_Coil || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_06_Write_Register
                  || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_15_Write_Coils || Convert.ToString(EtherCAT网关_COM口命令表.Rows[i].Cells[4].Value) == g_MB指令_16_Write_Registers)
                 {
-                    c++;
+                    写命令数++;
                 }
             }
-            // Element count k = output-command count c + 1 + a. The flag a is 1 when any register
+            // Element count 元素数 = 写命令数 + 1 + 寄存器读. The flag 寄存器读 is 1 when any register
             // read comes before the loop stopped, so it is 0 or 1 and not a count. Example: three
-            // write commands and a read of registers give k = 3 + 1 + 1 = 5.
-            Int16 k = Convert.ToInt16(c + 1 + a);
+            // write commands and a read of registers give 3 + 1 + 1 = 5.
+            Int16 元素数 = Convert.ToInt16(写命令数 + 1 + 寄存器读);
             // There are always two sub-items: the SubIndex number and a single Elements array,
-            // whatever the value of k.
+            // whatever the value of 元素数.
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem = 2;
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Name = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
             EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type = new string[EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem];
@@ -274,7 +274,7 @@ namespace 网关
                 // 子类l Index Type属性
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_Type[l] = "DT1C12ARR";
                 // 子类l Index BitSize属性  元素数*16（*16表示按字(2个字节)对齐）
-                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[l] = Convert.ToInt16(k * 0x10);
+                EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitSize[l] = Convert.ToInt16(元素数 * 0x10);
                 // 子类l Index BitOffs属性   
                 EC_DataTypes_Obiect_DTxxxx[内存编号].SubItem_BitOffs[l] = 16;
             }
@@ -299,13 +299,13 @@ namespace 网关
             // DT1C12ARR数据类型属性
             EC_DataTypes_ARR_XXXX[1].Name = "DT1C12ARR";
             EC_DataTypes_ARR_XXXX[1].BaseType = "UINT";
-            // Must equal SubItem_BitSize[1] of object 559 (k * 0x10). If the two are computed
+            // Must equal SubItem_BitSize[1] of object 559 (元素数 * 0x10). If the two are computed
             // differently, the array type and the object that holds it disagree in size.
-            EC_DataTypes_ARR_XXXX[1].BitSize = (k * GetBitSize(EC_DataTypes_ARR_XXXX[1].BaseType)).ToString();
+            EC_DataTypes_ARR_XXXX[1].BitSize = (元素数 * GetBitSize(EC_DataTypes_ARR_XXXX[1].BaseType)).ToString();
             EC_DataTypes_ARR_XXXX[1].ArrayInfo = "ArrayInfo";
-            // Array indices start at 1 and there are k elements, so the last index is k.
+            // Array indices start at 1 and there are 元素数 elements, so the last index is 元素数.
             EC_DataTypes_ARR_XXXX[1].LBound = 1;
-            EC_DataTypes_ARR_XXXX[1].Elements = k;
+            EC_DataTypes_ARR_XXXX[1].Elements = 元素数;
         }
     }
 }

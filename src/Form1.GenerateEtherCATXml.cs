@@ -550,7 +550,7 @@ namespace 网关
                         // up holding the null-PDO addresses after this method returns.
                         Dx1610地址 = 0;
                         Dx7020地址 = 0;
-                        UInt16 TXPDO数量 = 0;
+                        UInt16 最后写命令行 = 0;
 
                         // Scans the command table up to the first row whose first cell is empty.
                         // RowCount - 1 leaves out the last grid row. A first cell whose Value is
@@ -574,7 +574,7 @@ namespace 网关
                                 // This holds the row number of the last write row, not how many
                                 // write rows there are. It stays 0 when the table has no write
                                 // rows.
-                                TXPDO数量 = Convert.ToUInt16(n);
+                                最后写命令行 = Convert.ToUInt16(n);
 
                                 XmlElement Rx = ESI_Xml.CreateElement(string.Empty, "RxPdo", string.Empty);
 
@@ -599,16 +599,16 @@ namespace 网关
                                     // Cell 6 holds the quantity. double.Parse uses the current
                                     // culture and throws on text that is not a number, which stops
                                     // generation with no file written.
-                                    double Q = double.Parse(EtherCAT网关_COM口命令表.Rows[n].Cells[6].Value.ToString());
-                                    Int32 QQQ;
+                                    double 数量 = double.Parse(EtherCAT网关_COM口命令表.Rows[n].Cells[6].Value.ToString());
+                                    Int32 条目数;
 
                                     if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_05_Write_Coil)
                                     {
                                         // A single coil write is padded to 16 one-bit entries so
                                         // that the mapping fills a whole 16-bit word. Entry 1 is
                                         // the coil and entries 2 to 16 are padding.
-                                        QQQ = 16;
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        条目数 = 16;
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Rx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Rx.AppendChild(Rx_Entry);
@@ -668,9 +668,9 @@ namespace 网关
                                     {
                                         // A single register write always maps exactly one 16-bit
                                         // UINT entry, whatever quantity is in cell 6.
-                                        QQQ = 1;
+                                        条目数 = 1;
 
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Rx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Rx.AppendChild(Rx_Entry);
@@ -700,17 +700,17 @@ namespace 网关
                                     else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_15_Write_Coils)
                                     {
                                         // Rounds the coil count up to a whole number of 16-bit
-                                        // words. For example, Q = 10 gives 16 entries (10 coils
-                                        // and 6 padding bits), Q = 17 gives 32, and Q = 0 gives no
+                                        // words. For example, 数量 = 10 gives 16 entries (10 coils
+                                        // and 6 padding bits), 数量 = 17 gives 32, and 数量 = 0 gives no
                                         // entries.
-                                        QQQ = Convert.ToInt32(16 * Math.Ceiling(Q / 16));
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        条目数 = Convert.ToInt32(16 * Math.Ceiling(数量 / 16));
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Rx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Rx.AppendChild(Rx_Entry);
-                                            // Entries below Q are real coils. The rest are
+                                            // Entries below 数量 are real coils. The rest are
                                             // padding.
-                                            if (nn < Q)
+                                            if (nn < 数量)
                                             {
                                                 XmlElement Rx_Index2 = ESI_Xml.CreateElement(string.Empty, "Index", string.Empty);
                                                 Rx_Index2.InnerText = "#x" + Dx7020地址.ToString("X");
@@ -750,11 +750,11 @@ namespace 网关
                                                 Rx_Entry.AppendChild(Rx_BitLen);
 
                                                 XmlElement Rx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                // Q is a double, so nn - Q is formatted as a double.
+                                                // 数量 is a double, so nn - 数量 is formatted as a double.
                                                 // For whole-number quantities this still prints as
-                                                // an integer. For example, Q = 10 with nn = 10 gives
+                                                // an integer. For example, 数量 = 10 with nn = 10 gives
                                                 // "Padd0".
-                                                Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-Q/Padd" + (nn - Q).ToString();
+                                                Rx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-Q/Padd" + (nn - 数量).ToString();
                                                 Rx_Entry.AppendChild(Rx_Name2);
 
                                                 XmlElement Rx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -769,8 +769,8 @@ namespace 网关
                                         // Each register maps to one UINT entry with no padding.
                                         // Convert.ToInt32 rounds a fractional quantity to the
                                         // nearest integer, with halves going to the even number.
-                                        QQQ = Convert.ToInt32(Q);
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        条目数 = Convert.ToInt32(数量);
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Rx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Rx.AppendChild(Rx_Entry);
@@ -806,8 +806,8 @@ namespace 网关
                         // The null RxPdo goes one index past the last write row. Example: if the
                         // last write row is 4, it uses 0x1615 and 0x7025. With no write rows it
                         // uses 0x1611 and 0x7021.
-                        Dx1610地址 = 5648 + TXPDO数量 + 1;  //十六进制:1610
-                        Dx7020地址 = 28704 + TXPDO数量 + 1;  //十六进制:7020
+                        Dx1610地址 = 5648 + 最后写命令行 + 1;  //十六进制:1610
+                        Dx7020地址 = 28704 + 最后写命令行 + 1;  //十六进制:7020
 
                         // This RxPdo is always written, even when the table contains write rows.
                         // It maps a single 16-bit entry named RTU_Null.
@@ -852,7 +852,7 @@ namespace 网关
                         Dx1A10地址 = 0;
                         Dx6020地址 = 0;
 
-                        UInt16 RXPDO数量 = 0;
+                        UInt16 最后读命令行 = 0;
                         // Same scan as for the write rows, repeated for the read commands. It
                         // stops at the first empty row in the same way.
                         for (Int16 n = 0; n < EtherCAT网关_COM口命令表.RowCount - 1 && Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[0].Value) != ""; n++)
@@ -867,7 +867,7 @@ namespace 网关
                                 Dx1A10地址 = 6672 + n;  //十六进制:1A10
                                 Dx6020地址 = 24608 + n;  //十六进制:6020
                                 // This holds the row number of the last read row, not a count.
-                                RXPDO数量 = Convert.ToUInt16(n);
+                                最后读命令行 = Convert.ToUInt16(n);
 
                                 XmlElement Tx = ESI_Xml.CreateElement(string.Empty, "TxPdo", string.Empty);
 
@@ -884,21 +884,21 @@ namespace 网关
                                     Tx_Name.InnerText = "CH" + (n + 1).ToString() + "-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value);
                                     Tx.AppendChild(Tx_Name);
 
-                                    double Q = double.Parse(EtherCAT网关_COM口命令表.Rows[n].Cells[6].Value.ToString());
-                                    Int32 QQQ;
+                                    double 数量 = double.Parse(EtherCAT网关_COM口命令表.Rows[n].Cells[6].Value.ToString());
+                                    Int32 条目数;
 
 
                                     if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_01_Read_Coils)
                                     {
                                         // Coil reads are rounded up to whole 16-bit words, the
-                                        // same way as multi-coil writes. For example, Q = 5 gives
+                                        // same way as multi-coil writes. For example, 数量 = 5 gives
                                         // 16 entries, 5 inputs and 11 padding bits.
-                                        QQQ = Convert.ToInt32(16 * Math.Ceiling(Q / 16));
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        条目数 = Convert.ToInt32(16 * Math.Ceiling(数量 / 16));
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Tx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Tx.AppendChild(Tx_Entry);
-                                            if (nn < Q)
+                                            if (nn < 数量)
                                             {
                                                 XmlElement Tx_Index2 = ESI_Xml.CreateElement(string.Empty, "Index", string.Empty);
                                                 Tx_Index2.InnerText = "#x" + Dx6020地址.ToString("X");
@@ -935,7 +935,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/Padd" + (nn - Q).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/Padd" + (nn - 数量).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -948,13 +948,13 @@ namespace 网关
                                     else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_02_Read_Status)
                                     {
                                         // Status inputs follow the same rounding as coil reads.
-                                        // For example, Q = 20 gives 32 entries.
-                                        QQQ = Convert.ToInt32(16 * Math.Ceiling(Q / 16));
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        // For example, 数量 = 20 gives 32 entries.
+                                        条目数 = Convert.ToInt32(16 * Math.Ceiling(数量 / 16));
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Tx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Tx.AppendChild(Tx_Entry);
-                                            if (nn < Q)
+                                            if (nn < 数量)
                                             {
                                                 XmlElement Tx_Index2 = ESI_Xml.CreateElement(string.Empty, "Index", string.Empty);
                                                 Tx_Index2.InnerText = "#x" + Dx6020地址.ToString("X");
@@ -991,7 +991,7 @@ namespace 网关
                                                 Tx_Entry.AppendChild(Tx_BitLen);
 
                                                 XmlElement Tx_Name2 = ESI_Xml.CreateElement(string.Empty, "Name", string.Empty);
-                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/Padd" + (nn - Q).ToString();
+                                                Tx_Name2.InnerText = "RTU-" + Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[7].Value) + "-I/Padd" + (nn - 数量).ToString();
                                                 Tx_Entry.AppendChild(Tx_Name2);
 
                                                 XmlElement Tx_DataType = ESI_Xml.CreateElement(string.Empty, "DataType", string.Empty);
@@ -1006,8 +1006,8 @@ namespace 网关
                                     {
                                         // Each holding register maps to one 16-bit UINT entry. The
                                         // quantity sets how many entries there are.
-                                        QQQ = Convert.ToInt32(Q);
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        条目数 = Convert.ToInt32(数量);
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Tx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Tx.AppendChild(Tx_Entry);
@@ -1036,8 +1036,8 @@ namespace 网关
                                     }
                                     else if (Convert.ToString(EtherCAT网关_COM口命令表.Rows[n].Cells[4].Value) == g_MB指令_04_Read_Input_Registers)
                                     {
-                                        QQQ = Convert.ToInt32(Q);
-                                        for (short nn = 0; nn < QQQ; nn++)
+                                        条目数 = Convert.ToInt32(数量);
+                                        for (short nn = 0; nn < 条目数; nn++)
                                         {
                                             XmlElement Tx_Entry = ESI_Xml.CreateElement(string.Empty, "Entry", string.Empty);
                                             Tx.AppendChild(Tx_Entry);
@@ -1068,8 +1068,8 @@ namespace 网关
                         }
                         // The null TxPdo goes one index past the last read row. For example, if
                         // the last read row is 3, it uses 0x1A14 and 0x6024.
-                        Dx1A10地址 = 6672 + RXPDO数量 + 1;  //十六进制:1A10
-                        Dx6020地址 = 24608 + RXPDO数量 + 1;  //十六进制:6020
+                        Dx1A10地址 = 6672 + 最后读命令行 + 1;  //十六进制:1A10
+                        Dx6020地址 = 24608 + 最后读命令行 + 1;  //十六进制:6020
 
                         // This TxPdo is always written, so the Inputs side always has at least one
                         // mapping.

@@ -408,27 +408,27 @@ namespace 网关
         public void ShowAdapterInfo()
         {
             NetworkInterface[] nets = NetworkInterface.GetAllNetworkInterfaces(); //获取本机所有网卡的信息
-            int z = 0, n = 0;
+            int 网卡序号 = 0, 地址数 = 0;
             foreach (NetworkInterface net in nets)
             {
                 // An adapter is skipped if its description contains "Virtual". String.Contains is
                 // case-sensitive, so a description with "virtual" in lower case is still listed.
                 if (net.Supports(NetworkInterfaceComponent.IPv4) && !net.Description.Contains("Virtual"))//检查网卡是否支持TCP/IP,并且排除虚拟机
                 {
-                    // z counts the adapters that pass the filter, including those that end up with
-                    // no IPv4 address. It numbers the "[z]:" prefix, so several addresses on one
-                    // adapter share the same number.
-                    z++;
+                    // 网卡序号 counts the adapters that pass the filter, including those that end up
+                    // with no IPv4 address. It numbers the "[n]:" prefix, so several addresses on
+                    // one adapter share the same number.
+                    网卡序号++;
                     foreach (var ip in net.GetIPProperties().UnicastAddresses)//迭代获取每个IPv4网卡的私有和单播地址
                     {
                         if (ip.Address.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ip.Address))//判断是否已经分配IPv4地址,并且不是回环地址
                         {
-                            n++;
-                            // n counts the addresses that are listed. Slot n-1 holds the bare
-                            // address for the combo entry added just below, so the two lists only
-                            // line up by index if the combo box started empty.
-                            保存主机IP地址表[n - 1] = ip.Address.ToString();
-                            comboBox_主机IP地址表.Items.Add("[" + z + "]:" + net.Description + " <" + ip.Address.ToString() + ">");
+                            地址数++;
+                            // 地址数 counts the addresses that are listed. Slot 地址数 - 1 holds the
+                            // bare address for the combo entry added just below, so the two lists
+                            // only line up by index if the combo box started empty.
+                            保存主机IP地址表[地址数 - 1] = ip.Address.ToString();
+                            comboBox_主机IP地址表.Items.Add("[" + 网卡序号 + "]:" + net.Description + " <" + ip.Address.ToString() + ">");
                         }
                     }
                 }

@@ -109,8 +109,8 @@ namespace 网关
                 return null;
 
             // 单个线圈占 1 位并补满 16 位；多个线圈按 16 位取整；寄存器每个一个 UINT，单个寄存器固定 1 个
-            double Q = double.Parse(行.Cells[6].Value.ToString());
-            double 有效数量 = 单个 ? 1 : Q;
+            double 数量 = double.Parse(行.Cells[6].Value.ToString());
+            double 有效数量 = 单个 ? 1 : 数量;
             int 条目数 = 位 ? Convert.ToInt32(16 * Math.Ceiling(有效数量 / 16)) : Convert.ToInt32(有效数量);
             string 前缀 = "RTU-" + Convert.ToString(行.Cells[7].Value) + "-" + 方向 + (位 ? "/" : "W/");
             for (short nn = 0; nn < 条目数; nn++)
