@@ -369,7 +369,7 @@ namespace 网关
             }
 
             //绘制标签文自
-            e.Graphics.DrawString(((TabControl)sender).TabPages[e.Index].Text, 标签.Font, Brushes.Black, (RectangleF)e.Bounds, strFormat);
+            e.Graphics.DrawString(((TabControl)sender).TabPages[e.Index].Text, 标签.Font, Brushes.Black, e.Bounds, strFormat);
             strFormat.Dispose();
         }
 
